@@ -6,8 +6,6 @@ namespace PulpitLogistyka
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using DataGridViewAutoFilter;
-    using Femiani.Forms.UI;
     using polanski_lib;
     using PulpitLogistyka.Properties;
     using System.Data.SqlClient;

@@ -9,7 +9,7 @@ namespace PulpitLogistyka {
             if (this.trybRozliczanie && RWNumer > 0)
             {
                 retVal = true;
-                brilebex_lib.XLSession.XS.polaczSQL();
+                polanski_lib.XLSession.XS.polaczSQL();
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update CDN.ZWRozlicz " +
                     "set " +
                     " ZamIlosc = @ZamIlosc " +
@@ -23,7 +23,7 @@ namespace PulpitLogistyka {
                     ",  ZwR_IloscPalet = @ZwR_IloscPalet , ZwR_IloscPaletDoRozl = @ZwR_IloscPalet" +
                     ", ZwR_CzasMin = @ZwR_CzasMin, " +
                     " ZwR_KolkiIlosc = @ZW_KolkiIlosc , ZwR_KolkiDlugosc = @ZW_KolkiDlugosc" +
-                    " , ZwR_Gwarancja = @Gwarancja where ZWR_Id = @ZWRId;", brilebex_lib.XLSession.XS.conn);
+                    " , ZwR_Gwarancja = @Gwarancja where ZWR_Id = @ZWRId;", polanski_lib.XLSession.XS.conn);
                 System.Data.SqlClient.SqlParameter Zwr_id = new System.Data.SqlClient.SqlParameter("@ZWRId", System.Data.SqlDbType.Int);
                 Zwr_id.Value = zRow.ZWId;
                 cmd.Parameters.Add(Zwr_id);
@@ -40,7 +40,7 @@ namespace PulpitLogistyka {
                 PWLP.Value = zRow.PWLp;
                 cmd.Parameters.Add(PWLP);
                 System.Data.SqlClient.SqlParameter OpeID = new System.Data.SqlClient.SqlParameter("@OpeId", System.Data.SqlDbType.Int);
-                OpeID.Value = brilebex_lib.XLSession.XS.uzytkownicy.currentUser.GID;
+                OpeID.Value = polanski_lib.XLSession.XS.uzytkownicy.currentUser.GID;
                 cmd.Parameters.Add(OpeID);
                 System.Data.SqlClient.SqlParameter FilcMb = new System.Data.SqlClient.SqlParameter("@FilcMb", System.Data.SqlDbType.Decimal);
                 FilcMb.Value = zRow.FilcMB;
@@ -71,7 +71,7 @@ namespace PulpitLogistyka {
                 System.Data.SqlClient.SqlParameter Gwarancja = new System.Data.SqlClient.SqlParameter("@Gwarancja", zRow.Gwarancja);
                 cmd.Parameters.Add(Gwarancja);
 
-                if (brilebex_lib.XLSession.XS.polaczSQL())
+                if (polanski_lib.XLSession.XS.polaczSQL())
                 {
                     try
                     {
@@ -92,7 +92,7 @@ namespace PulpitLogistyka {
             if (this.trybParowanie)
             {
                 retVal = true;
-                brilebex_lib.XLSession.XS.polaczSQL();
+                polanski_lib.XLSession.XS.polaczSQL();
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update CDN.ZWRozlicz set " +
                     " ZamIlosc = @ZamIlosc " +
                     ", ZwR_FilcMb = @FilcMb " +
@@ -102,7 +102,7 @@ namespace PulpitLogistyka {
                     ", ZwR_IloscPalet = @ZwR_IloscPalet , ZwR_IloscPaletDoRozl = @ZwR_IloscPalet " +
                     ", ZwR_CzasMin = @ZwR_CzasMin " +
                     ", ZwR_KolkiIlosc = @ZW_KolkiIlosc , ZwR_KolkiDlugosc = @ZW_KolkiDlugosc " +
-                    ", ZwR_Gwarancja = @Gwarancja where ZWR_Id = @ZWRId;", brilebex_lib.XLSession.XS.conn);
+                    ", ZwR_Gwarancja = @Gwarancja where ZWR_Id = @ZWRId;", polanski_lib.XLSession.XS.conn);
                 System.Data.SqlClient.SqlParameter Zwr_id = new System.Data.SqlClient.SqlParameter("@ZWRId", System.Data.SqlDbType.Int);
                 Zwr_id.Value = zRow.ZWId;
                 cmd.Parameters.Add(Zwr_id);
@@ -138,7 +138,7 @@ namespace PulpitLogistyka {
                 cmd.Parameters.Add(KolkiDlugosc);
                 System.Data.SqlClient.SqlParameter Gwarancja = new System.Data.SqlClient.SqlParameter("@Gwarancja", zRow.Gwarancja);
                 cmd.Parameters.Add(Gwarancja);
-                if (brilebex_lib.XLSession.XS.polaczSQL())
+                if (polanski_lib.XLSession.XS.polaczSQL())
                 {
                     try
                     {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using brilebex_lib;
+using polanski_lib;
 using System.Collections;
 
 namespace PulpitLogistyka
