@@ -234,6 +234,10 @@ namespace PulpitLogistyka
                     zp.KrKod = zamRow.Twr_KrKod;
                 }
                 catch (Exception ex) { }
+                zp.ZWRez = zamRow.ZW_RezGIDNumer != 0;
+                zp.ZWRezZasob = zamRow.ZW_RezDstNumer != 0;
+                zp.ZSRez = zamRow.ZS_RezGIDNumer != 0;
+                zp.ZSRezZasob = zamRow.ZS_RezDstNumer != 0;
                 zp.DstCecha = zamRow.PW_DST_Cecha;
                 zp.DstGid = zamRow.PW_DST_GIDNumer;
                 zp.Kg = zamRow.ZW_Kg;
@@ -777,7 +781,7 @@ namespace PulpitLogistyka
         }
 
         /// <summary>
-        /// As written, result starts false and is assigned to itself, so this always returns false.
+        /// True when any line has both its RW and its PW, i.e. the order has been settled.
         /// </summary>
         public bool czyRozliczone()
         {
@@ -785,7 +789,7 @@ namespace PulpitLogistyka
             foreach (ZWPozycja zp in this.Nodes)
             {
                 if (zp.RWGIDNumer != 0 && zp.PWGIDNumer != 0)
-                    result = result;
+                    result = true;
             }
             return result;
         }

@@ -408,6 +408,8 @@ namespace PulpitLogistyka {
             public int ZW_Lp { get { return ((int)(this[this.tableZamowienia.columnZW_Lp])); } set { this[this.tableZamowienia.columnZW_Lp] = value; } }
             public int ZW_RezGIDTyp { get { return ((int)(this[this.tableZamowienia.columnZW_RezGIDTyp])); } set { this[this.tableZamowienia.columnZW_RezGIDTyp] = value; } }
             public int ZW_RezGIDNumer { get { return ((int)(this[this.tableZamowienia.columnZW_RezGIDNumer])); } set { this[this.tableZamowienia.columnZW_RezGIDNumer] = value; } }
+            public int ZW_RezDstNumer { get { return ((int)(this[this.tableZamowienia.columnZW_RezDstNumer])); } set { this[this.tableZamowienia.columnZW_RezDstNumer] = value; } }
+            public int ZS_RezDstNumer { get { return ((int)(this[this.tableZamowienia.columnZS_RezDstNumer])); } set { this[this.tableZamowienia.columnZS_RezDstNumer] = value; } }
             public int ZW_Stan { get { return ((int)(this[this.tableZamowienia.columnZW_Stan])); } set { this[this.tableZamowienia.columnZW_Stan] = value; } }
             public string ZS_NumerPelny { get { return ((string)(this[this.tableZamowienia.columnZS_NumerPelny])); } set { this[this.tableZamowienia.columnZS_NumerPelny] = value; } }
             public int ZS_GIDNumer { get { return ((int)(this[this.tableZamowienia.columnZS_GIDNumer])); } set { this[this.tableZamowienia.columnZS_GIDNumer] = value; } }

@@ -3,6 +3,9 @@
 # and Xvfb; ends with "N passed, N failed" from the runner's summary and a non-zero exit code when a test fails.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# One run at a time on this machine: every run reloads the one stand-in database.
+exec 9>/tmp/pulpitlogistyka-tests.lock
+flock 9
 bash stubs/sqlserver/start.sh
 dotnet build tests/PulpitLogistyka.Tests -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
