@@ -20,11 +20,13 @@ namespace PulpitLogistyka {
 
         public partial class PaletyDataTable : global::System.Data.TypedTableBase<PaletyRow> {
 
-            internal global::System.Data.DataColumn columnTwrNumer;
+            internal global::System.Data.DataColumn columnZWRId;
+            internal global::System.Data.DataColumn columnZW;
             internal global::System.Data.DataColumn columnTwrKod;
-            internal global::System.Data.DataColumn columnNazwa;
+            internal global::System.Data.DataColumn columnDoRozl;
             internal global::System.Data.DataColumn columnIlosc;
-            internal global::System.Data.DataColumn columnIloscWydana;
+            internal global::System.Data.DataColumn columnTrnTyp;
+            internal global::System.Data.DataColumn columnTrnNumer;
 
             public PaletyDataTable() {
                 this.TableName = "Palety";
@@ -50,19 +52,23 @@ namespace PulpitLogistyka {
             protected override global::System.Data.DataTable CreateInstance() { return new PaletyDataTable(); }
 
             internal void InitVars() {
-                this.columnTwrNumer = base.Columns["TwrNumer"];
+                this.columnZWRId = base.Columns["ZWRId"];
+                this.columnZW = base.Columns["ZW"];
                 this.columnTwrKod = base.Columns["TwrKod"];
-                this.columnNazwa = base.Columns["Nazwa"];
+                this.columnDoRozl = base.Columns["DoRozl"];
                 this.columnIlosc = base.Columns["Ilosc"];
-                this.columnIloscWydana = base.Columns["IloscWydana"];
+                this.columnTrnTyp = base.Columns["TrnTyp"];
+                this.columnTrnNumer = base.Columns["TrnNumer"];
             }
 
             private void InitClass() {
-                base.Columns.Add(this.columnTwrNumer = new global::System.Data.DataColumn("TwrNumer", typeof(int)) { DefaultValue = 0 });
+                base.Columns.Add(this.columnZWRId = new global::System.Data.DataColumn("ZWRId", typeof(int)) { DefaultValue = 0 });
+                base.Columns.Add(this.columnZW = new global::System.Data.DataColumn("ZW", typeof(string)) { DefaultValue = "" });
                 base.Columns.Add(this.columnTwrKod = new global::System.Data.DataColumn("TwrKod", typeof(string)) { DefaultValue = "" });
-                base.Columns.Add(this.columnNazwa = new global::System.Data.DataColumn("Nazwa", typeof(string)) { DefaultValue = "" });
-                base.Columns.Add(this.columnIlosc = new global::System.Data.DataColumn("Ilosc", typeof(decimal)) { DefaultValue = 0m });
-                base.Columns.Add(this.columnIloscWydana = new global::System.Data.DataColumn("IloscWydana", typeof(decimal)) { DefaultValue = 0m });
+                base.Columns.Add(this.columnDoRozl = new global::System.Data.DataColumn("DoRozl", typeof(int)) { DefaultValue = 0 });
+                base.Columns.Add(this.columnIlosc = new global::System.Data.DataColumn("Ilosc", typeof(int)) { DefaultValue = 0 });
+                base.Columns.Add(this.columnTrnTyp = new global::System.Data.DataColumn("TrnTyp", typeof(int)) { DefaultValue = 0 });
+                base.Columns.Add(this.columnTrnNumer = new global::System.Data.DataColumn("TrnNumer", typeof(int)) { DefaultValue = 0 });
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new PaletyRow(builder); }
@@ -76,11 +82,13 @@ namespace PulpitLogistyka {
 
             internal PaletyRow(global::System.Data.DataRowBuilder rb) : base(rb) { this.tablePalety = ((PaletyDataTable)(this.Table)); }
 
-            public int TwrNumer { get { return ((int)(this[this.tablePalety.columnTwrNumer])); } set { this[this.tablePalety.columnTwrNumer] = value; } }
+            public int ZWRId { get { return ((int)(this[this.tablePalety.columnZWRId])); } set { this[this.tablePalety.columnZWRId] = value; } }
+            public string ZW { get { return ((string)(this[this.tablePalety.columnZW])); } set { this[this.tablePalety.columnZW] = value; } }
             public string TwrKod { get { return ((string)(this[this.tablePalety.columnTwrKod])); } set { this[this.tablePalety.columnTwrKod] = value; } }
-            public string Nazwa { get { return ((string)(this[this.tablePalety.columnNazwa])); } set { this[this.tablePalety.columnNazwa] = value; } }
-            public decimal Ilosc { get { return ((decimal)(this[this.tablePalety.columnIlosc])); } set { this[this.tablePalety.columnIlosc] = value; } }
-            public decimal IloscWydana { get { return ((decimal)(this[this.tablePalety.columnIloscWydana])); } set { this[this.tablePalety.columnIloscWydana] = value; } }
+            public int DoRozl { get { return ((int)(this[this.tablePalety.columnDoRozl])); } set { this[this.tablePalety.columnDoRozl] = value; } }
+            public int Ilosc { get { return ((int)(this[this.tablePalety.columnIlosc])); } set { this[this.tablePalety.columnIlosc] = value; } }
+            public int TrnTyp { get { return ((int)(this[this.tablePalety.columnTrnTyp])); } set { this[this.tablePalety.columnTrnTyp] = value; } }
+            public int TrnNumer { get { return ((int)(this[this.tablePalety.columnTrnNumer])); } set { this[this.tablePalety.columnTrnNumer] = value; } }
         }
     }
 }

@@ -29,7 +29,5 @@ namespace PulpitLogistyka
         public string resolveSurGID(ulong GID) { throw new System.NotImplementedException(); }
 
         public string resolveSurParaToFilter(string surGID) { throw new System.NotImplementedException(); }
-
-        public void pobierzPaletyDlaZW(int ZWRId, int dokumentID, int zlom, int expoNorm) { throw new System.NotImplementedException(); }
     }
 }

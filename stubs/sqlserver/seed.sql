@@ -114,3 +114,11 @@ insert into cdn.Atrybuty (Atr_ObiTyp, Atr_ObiNumer, Atr_ObiLp, Atr_Klasa, Atr_Wa
   (960, 201, 0, 'IloscKopii', '1'), (960, 202, 0, 'IloscKopii', '1'), (960, 206, 0, 'IloscKopii', '1'),
   (960, 206, 0, 'StatusProdukcja', 'wydrukowane'), (960, 211, 0, 'IloscKopii', '2'), (960, 211, 0, 'StatusProdukcja', 'wydrukowane'),
   (960, 212, 0, 'IloscKopii', '1'), (960, 221, 0, 'IloscKopii', '1'), (960, 205, 0, 'Folia', 'TAK'), (960, 205, 0, 'Filc', 'TAK');
+
+-- pallets: the product added to documents (stock in MAG for sales, in PROD for transfers); the settled lines of ZW 211 and
+-- ZW 206 still have their pallet to settle
+insert into cdn.TwrKarty (Twr_GIDNumer, Twr_Kod, Twr_Nazwa, Twr_Jm, Twr_Typ, Twr_Archiwalny, Twr_Zlom, Twr_KrKod, Twr_Kg, Twr_Waga,
+  Twr_Mb, Twr_Cena) values (40, 'PAL.EURO', 'Paleta EURO 1200x800', 'szt', 'T', 0, 0, '', 0, 25, 0, 35);
+insert into cdn.Dostawy (Dst_GIDNumer, Dst_TwrNumer, Dst_MagNumer, Dst_IloscPocz, Dst_Ilosc, Dst_Cena, Dst_Data) values
+  (530, 40, 2, 100, 100, 35, current_date - 60), (531, 40, 1, 50, 50, 35, current_date - 60);
+update cdn.ZWRozlicz set ZwR_IloscPaletDoRozl = ZwR_IloscPalet where ZWR_Id in (1, 2);
