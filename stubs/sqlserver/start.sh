@@ -24,7 +24,7 @@ pidfile=/tmp/tdsserver.pid
 old=$(cat "$pidfile" 2>/dev/null || true)
 if [ -n "$old" ] && grep -qs TdsServer "/proc/$old/cmdline"; then kill "$old"; sleep 0.5; fi
 nohup dotnet bin/Release/net10.0/TdsServer.dll "$PORT" "Host=127.0.0.1;Username=pulpit;Password=pulpit;Database=cdnxl" \
-  </dev/null >"$LOG" 2>&1 &
+  </dev/null >"$LOG" 2>&1 9>&- &
 pid=$!
 echo $pid >"$pidfile"
 for _ in $(seq 100); do

@@ -44,6 +44,7 @@ namespace PulpitLogistyka.Tests
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             psi.EnvironmentVariables["PGPASSWORD"] = "pulpit";
+            psi.EnvironmentVariables["LANG"] = "C.UTF-8";
             psi.EnvironmentVariables["PGOPTIONS"] = "-c client_min_messages=warning";
             using (Process p = Process.Start(psi))
             {
