@@ -114,3 +114,9 @@ insert into cdn.Atrybuty (Atr_ObiTyp, Atr_ObiNumer, Atr_ObiLp, Atr_Klasa, Atr_Wa
   (960, 201, 0, 'IloscKopii', '1'), (960, 202, 0, 'IloscKopii', '1'), (960, 206, 0, 'IloscKopii', '1'),
   (960, 206, 0, 'StatusProdukcja', 'wydrukowane'), (960, 211, 0, 'IloscKopii', '2'), (960, 211, 0, 'StatusProdukcja', 'wydrukowane'),
   (960, 212, 0, 'IloscKopii', '1'), (960, 221, 0, 'IloscKopii', '1'), (960, 205, 0, 'Folia', 'TAK'), (960, 205, 0, 'Filc', 'TAK');
+
+-- FS job: an advance invoice (1824) to the sales order ZS 101, settled on its final invoice (ZaliczkoweForm)
+insert into cdn.TraNag (TrN_GIDTyp, TrN_GIDNumer, TrN_Seria, TrN_Numer, TrN_Rok, TrN_KntNumer, TrN_Stan, TrN_Data)
+  values (1824, 906, 'CEN', 1, extract(year from current_date)::int, 1, 2, current_date - 5);
+insert into cdn.TraElem (TrE_GIDTyp, TrE_GIDNumer, TrE_GIDLp, TrE_TwrNumer, TrE_Ilosc, TrE_Cena, TrE_ZamTyp, TrE_ZamNumer, TrE_ZamLp)
+  values (1824, 906, 1, 8, 100, 0.5, 960, 101, 2);
