@@ -62,6 +62,75 @@ namespace PulpitLogistyka
             return lista;
         }
 
+        /// <summary>
+        /// Zaznaczone zamówienia albo null, gdy nic nie zaznaczono (wtedy mówi o tym użytkownikowi).
+        /// </summary>
+        private Hashtable zaznaczoneDoOperacji()
+        {
+            Hashtable lista = zaznaczone();
+            if (lista.Count == 0)
+            {
+                MessageBox.Show("Nie zaznaczono żadnego zamówienia.", "Pulpit logistyka");
+                return null;
+            }
+            return lista;
+        }
+
+        /// <summary>
+        /// Pozostałe operacje na zaznaczonych zamówieniach (menu podręczne drzewa); po każdej lista jest odświeżana.
+        /// </summary>
+        private void menu_Click(object sender, System.EventArgs e)
+        {
+            Hashtable lista = zaznaczoneDoOperacji();
+            if (lista == null)
+            {
+                return;
+            }
+            if (sender == mnuZamknij)
+            {
+                ZW.Zamknij(lista);
+            }
+            else if (sender == mnuDrukujKarty)
+            {
+                ZW.DrukujKarty(lista);
+            }
+            else if (sender == mnuDrukujEtykiety)
+            {
+                ZW.DrukujEtykiety(lista);
+            }
+            else if (sender == mnuDrukujKomplet)
+            {
+                ZW.DrukujKomplet(lista);
+            }
+            else if (sender == mnuZmienMagazyn)
+            {
+                string kod = WybierzMagazynForm.WybierzMagazyn();
+                if (kod == null)
+                {
+                    return;
+                }
+                if (!ZW.ZamienMagazynZrodlowy(lista, kod))
+                {
+                    MessageBox.Show("Nie wszystkie pozycje dostały magazyn " + kod + ".", "Zmiana magazynu źródłowego");
+                }
+            }
+            else if (sender == mnuRezerwuj)
+            {
+                foreach (ZW z in lista.Values)
+                {
+                    z.rezerwuj();
+                }
+            }
+            else if (sender == mnuUsunRozliczenie)
+            {
+                foreach (ZW z in lista.Values)
+                {
+                    ZW.usunRozliczenie(z);
+                }
+            }
+            odswiez();
+        }
+
         private void operacje_OperacjeClick(object sender, OperacjeClickEventArgs e)
         {
             if (e.state == OperacjeState.Odswiez)
@@ -69,10 +138,9 @@ namespace PulpitLogistyka
                 odswiez();
                 return;
             }
-            Hashtable lista = zaznaczone();
-            if (lista.Count == 0)
+            Hashtable lista = zaznaczoneDoOperacji();
+            if (lista == null)
             {
-                MessageBox.Show("Nie zaznaczono żadnego zamówienia.", "Pulpit logistyka");
                 return;
             }
             switch (e.state)

@@ -2729,7 +2729,17 @@ namespace PulpitLogistyka
 
         public static bool ZmienDateRealizacji(int ZamGid, DateTime nowadata)
         {
-            return true;
+            SqlCommand cmd = new SqlCommand("update CDN.ZamNag set ZaN_DataRealizacji = @Data where ZaN_GIDNumer = @ZamGid", XS.conn);
+            cmd.Parameters.AddWithValue("@Data", nowadata);
+            cmd.Parameters.AddWithValue("@ZamGid", ZamGid);
+            try
+            {
+                return XS.polaczSQL() && cmd.ExecuteNonQuery() > 0;
+            }
+            catch (SqlException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

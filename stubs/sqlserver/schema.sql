@@ -335,3 +335,20 @@ create function cdn.OdwroconyVat2(_gid int) returns int language sql as
 $$ update cdn.TraElem e set TrE_FlagaVat = 2, TrE_StawkaPod = 0, TrE_Vat = 'E', TrE_Zlom = 1 from cdn.TwrKarty t
    where e.TrE_GIDNumer = _gid and t.Twr_GIDNumer = e.TrE_TwrNumer and (e.TrE_Zlom <> 0 or t.Twr_Zlom <> 0);
    update cdn.TraNag set TrN_OdwrObc = 1, TrN_ExpoNorm = 20 where TrN_GIDNumer = _gid; select 0 $$;
+
+-- ===== selection operations (issue 8): removing a production settlement (RozliczDS.usunRozliczenie) =====
+-- the RW's stock goes back to its deliveries, the PW's deliveries (and reservations on them) and both documents go, the settled
+-- order lines and pairs lose their RW/PW numbers; all or nothing (fails when another document drew from the PW's deliveries)
+create function cdn.ZW_UsunRozliczenie(_pw int, _rw int) returns int language plpgsql as
+$$ begin
+  update cdn.Dostawy d set Dst_Ilosc = d.Dst_Ilosc + s.q from (select TrD_DstNumer, sum(TrD_Ilosc) q from cdn.TraDst
+    join cdn.TraNag on TrN_GIDNumer = TrD_GIDNumer and TrN_GIDTyp = 1616 where TrD_GIDNumer = _rw group by TrD_DstNumer) s
+    where d.Dst_GIDNumer = s.TrD_DstNumer;
+  delete from cdn.TraNag where (TrN_GIDNumer = _rw and TrN_GIDTyp = 1616) or (TrN_GIDNumer = _pw and TrN_GIDTyp = 1617);
+  update cdn.Rezerwacje set Rez_DstNumer = 0, Rez_MagNumer = 0 where Rez_DstNumer in
+    (select Dst_GIDNumer from cdn.Dostawy where Dst_TrnTyp = 1617 and Dst_TrnNumer = _pw);
+  delete from cdn.Dostawy where Dst_TrnTyp = 1617 and Dst_TrnNumer = _pw;
+  update cdn.ZWRozlicz set RWNumer = 0, PWNumer = 0, PWLp = 0 where (_pw <> 0 and PWNumer = _pw) or (_rw <> 0 and RWNumer = _rw);
+  update cdn.ZWPary set ZwP_RWNumer = 0 where _rw <> 0 and ZwP_RWNumer = _rw;
+  return 0;
+end $$;

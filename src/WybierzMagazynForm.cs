@@ -1,0 +1,40 @@
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using polanski_lib;
+
+namespace PulpitLogistyka
+{
+    /// <summary>
+    /// Wybór nowego magazynu źródłowego zamówień spośród magazynów systemu XL.
+    /// </summary>
+    public partial class WybierzMagazynForm : Form
+    {
+        public WybierzMagazynForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Zwraca kod wybranego magazynu po OK albo null (Anuluj).
+        /// </summary>
+        public static string WybierzMagazyn()
+        {
+            using (WybierzMagazynForm f = new WybierzMagazynForm())
+            {
+                XLSession.XS.polaczSQL();
+                using (SqlDataReader r = new SqlCommand("select Mag_Kod from CDN.Magazyny order by Mag_Kod", XLSession.XS.conn).ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        f.cbMagazyn.Items.Add(r.GetString(0));
+                    }
+                }
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    return (string)f.cbMagazyn.SelectedItem;
+                }
+            }
+            return null;
+        }
+    }
+}
