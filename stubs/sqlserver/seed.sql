@@ -114,3 +114,11 @@ insert into cdn.Atrybuty (Atr_ObiTyp, Atr_ObiNumer, Atr_ObiLp, Atr_Klasa, Atr_Wa
   (960, 201, 0, 'IloscKopii', '1'), (960, 202, 0, 'IloscKopii', '1'), (960, 206, 0, 'IloscKopii', '1'),
   (960, 206, 0, 'StatusProdukcja', 'wydrukowane'), (960, 211, 0, 'IloscKopii', '2'), (960, 211, 0, 'StatusProdukcja', 'wydrukowane'),
   (960, 212, 0, 'IloscKopii', '1'), (960, 221, 0, 'IloscKopii', '1'), (960, 205, 0, 'Folia', 'TAK'), (960, 205, 0, 'Filc', 'TAK');
+
+-- Rozlicz (RozliczForm, dsZW.UstawFolie): protective foil RAL/MAT and felt used by production, in metres, stock in PROD
+insert into cdn.TwrKarty (Twr_GIDNumer, Twr_Kod, Twr_Nazwa, Twr_Jm, Twr_Typ, Twr_Waga, Twr_Cena) values
+  (40, 'FOLIA.RAL', 'Folia ochronna do blach RAL', 'mb', 'T', 0.01, 0.3), (41, 'FOLIA.MAT', 'Folia ochronna do blach matowych', 'mb', 'T', 0.01, 0.35),
+  (42, 'FILC', 'Filc antykondensacyjny na blachę (mb)', 'mb', 'T', 0.2, 2.5);
+insert into cdn.Dostawy (Dst_GIDNumer, Dst_TwrNumer, Dst_MagNumer, Dst_IloscPocz, Dst_Ilosc, Dst_Cena, Dst_Data) values
+  (540, 40, 1, 2000, 2000, 0.3, current_date - 20), (541, 41, 1, 1000, 1000, 0.35, current_date - 20),
+  (542, 42, 1, 500, 500, 2.5, current_date - 20);
