@@ -252,7 +252,5 @@ namespace PulpitLogistyka
             string[] p = surGID.Split(':');
             return "SurGID = " + p[0] + " and SurDst = " + p[1];
         }
-
-        public void pobierzPaletyDlaZW(int ZWRId, int dokumentID, int zlom, int expoNorm) { throw new System.NotImplementedException(); }
     }
 }

@@ -63,7 +63,7 @@ namespace PulpitLogistyka.Tests
                     + " where r.ZamNumer = 204 and r.ZamLp = 1 and e.TrE_DstNumer = 505 and e.TrE_ZamLp = 1"));
                 Assert.Equal(1585m, Srodowisko.Skalar("select Dst_Ilosc from CDN.Dostawy where Dst_GIDNumer = 505"));
                 Assert.Equal(48m, Srodowisko.Skalar("select e.TrE_Ilosc from CDN.TraElem e join CDN.TraNag n on n.TrN_GIDNumer = e.TrE_GIDNumer"
-                    + " and n.TrN_GIDTyp = 1616 where e.TrE_TwrNumer = 40"));
+                    + " and n.TrN_GIDTyp = 1616 where e.TrE_TwrNumer = 45"));
                 Assert.Equal("50.0000/1 10.0000/1", Srodowisko.Skalar("select string_agg(d.Dst_Ilosc || '/' || d.Dst_MagNumer, ' ' order by d.Dst_ZamLp)"
                     + " from CDN.Dostawy d join CDN.ZWRozlicz r on r.PWNumer = d.Dst_TrnNumer and r.ZamLp = d.Dst_ZamLp where r.ZamNumer = 204"));
 
