@@ -128,3 +128,11 @@ insert into cdn.TwrKarty (Twr_GIDNumer, Twr_Kod, Twr_Nazwa, Twr_Jm, Twr_Typ, Twr
 insert into cdn.Dostawy (Dst_GIDNumer, Dst_TwrNumer, Dst_MagNumer, Dst_IloscPocz, Dst_Ilosc, Dst_Cena, Dst_Data) values
   (530, 40, 2, 100, 100, 35, current_date - 60), (531, 40, 1, 50, 50, 35, current_date - 60);
 update cdn.ZWRozlicz set ZwR_IloscPaletDoRozl = ZwR_IloscPalet where ZWR_Id in (1, 2);
+
+-- Rozlicz (RozliczForm, dsZW.UstawFolie): protective foil RAL/MAT and felt used by production, in metres, stock in PROD
+insert into cdn.TwrKarty (Twr_GIDNumer, Twr_Kod, Twr_Nazwa, Twr_Jm, Twr_Typ, Twr_Waga, Twr_Cena) values
+  (45, 'FOLIA.RAL', 'Folia ochronna do blach RAL', 'mb', 'T', 0.01, 0.3), (46, 'FOLIA.MAT', 'Folia ochronna do blach matowych', 'mb', 'T', 0.01, 0.35),
+  (47, 'FILC', 'Filc antykondensacyjny na blachę (mb)', 'mb', 'T', 0.2, 2.5);
+insert into cdn.Dostawy (Dst_GIDNumer, Dst_TwrNumer, Dst_MagNumer, Dst_IloscPocz, Dst_Ilosc, Dst_Cena, Dst_Data) values
+  (545, 45, 1, 2000, 2000, 0.3, current_date - 20), (546, 46, 1, 1000, 1000, 0.35, current_date - 20),
+  (547, 47, 1, 500, 500, 2.5, current_date - 20);
