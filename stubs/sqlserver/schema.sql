@@ -193,9 +193,10 @@ declare
     where g.gid = w.gid and g.grp = w.grp order by r.ZWR_Id desc limit 1) zr on true
   left join cdn.TraNag pw on pw.TrN_GIDNumer = zr.PWNumer and pw.TrN_GIDTyp = 1617
   left join cdn.TraNag rw on rw.TrN_GIDNumer = zr.RWNumer and rw.TrN_GIDTyp = 1616
-  left join lateral (select d.* from cdn.Dostawy d join cdn.ZamGrupy g on g.gid = d.Dst_ZamNumer and g.lp = d.Dst_ZamLp
-    where d.Dst_TrnTyp = 1617 and d.Dst_TrnNumer = pw.TrN_GIDNumer and g.gid = w.gid and g.grp = w.grp
-    order by d.Dst_Ilosc desc, d.Dst_GIDNumer limit 1) pd on true
+  left join lateral (select case when count(*) = 1 then min(d.Dst_GIDNumer) end Dst_GIDNumer,
+    case when count(*) = 1 then min(d.Dst_Cecha) end Dst_Cecha, min(d.Dst_MagNumer) Dst_MagNumer
+    from cdn.Dostawy d join cdn.ZamGrupy g on g.gid = d.Dst_ZamNumer and g.lp = d.Dst_ZamLp
+    where d.Dst_TrnTyp = 1617 and d.Dst_TrnNumer = pw.TrN_GIDNumer and g.gid = w.gid and g.grp = w.grp) pd on true
   left join lateral (select max(Atr_Wartosc) filter (where Atr_Klasa = 'IloscKopii') kopie,
     max(Atr_Wartosc) filter (where Atr_Klasa = 'StatusProdukcja') status, max(Atr_Wartosc) filter (where Atr_Klasa = 'Folia') folia,
     max(Atr_Wartosc) filter (where Atr_Klasa = 'Filc') filc

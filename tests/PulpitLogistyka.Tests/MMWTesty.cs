@@ -48,7 +48,7 @@ namespace PulpitLogistyka.Tests
             using (PulpitForm okno = StartTesty.Okno())
             {
                 Zaznacz(okno, "1/KRP", "2/KRP", "1/WRP", "1/CEM");
-                using (Odpowiadaj(f =>
+                using (Dialogi d = Odpowiadaj(f =>
                 {
                     if (!(f is WMForm))
                     {
@@ -60,6 +60,7 @@ namespace PulpitLogistyka.Tests
                 }))
                 {
                     StartTesty.Kliknij(okno, OperacjeState.MMW);
+                    Assert.DoesNotContain(d.Pokazane, p => p.Contains("(kod "));
                 }
                 Assert.Equal(2, Srodowisko.Liczba("select count(*) from CDN.TraNag where TrN_GIDTyp = 1603"));
                 int kra = Srodowisko.Liczba("select TrN_GIDNumer from CDN.TraNag where TrN_GIDTyp = 1603 and TrN_MagZNumer = 1 and TrN_MagDNumer = 3");
