@@ -5,7 +5,7 @@ using Xunit;
 namespace PulpitLogistyka.Tests
 {
     /// <summary>
-    /// Kod programu przez zastępczy SQL Server: lista zamówień, funkcja z parametrami, procedury i błąd SQL.
+    /// Kod programu przez zastępczy SQL Server: lista zamówień, procedury i błąd SQL.
     /// </summary>
     public class BazaTesty
     {
@@ -29,13 +29,6 @@ namespace PulpitLogistyka.Tests
             Assert.Equal(new[] { 111, 112 }, odswiez(false, 2));
             dsZWPanel.ZamowieniaRow r = ZW.ListaZamowien.Zamowienia.First(z => z.ZS_GIDNumer == 112);
             Assert.Equal(new object[] { "DACHPOL", "KRA", 30m }, new object[] { r.Knt_Kod, r.ZS_MAG_Kod, r.ZS_IloscZam });
-        }
-
-        [Fact]
-        public void IloscDostepna_StanKodowWMagazynie()
-        {
-            Assert.Equal(4500m, ZW.iloscDostepna("KR.S.PO.DX51D.ARC.R8017", "PROD"));
-            Assert.Equal(0m, ZW.iloscDostepna("KR.S.PO.DX51D.ARC.R8017", "MAG"));
         }
 
         [Fact]

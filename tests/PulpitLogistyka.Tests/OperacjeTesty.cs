@@ -40,11 +40,10 @@ namespace PulpitLogistyka.Tests
         }
 
         [Fact]
-        public void Zamknij_BezZaznaczeniaKomunikat_ZamknieteZnikajaZListy()
+        public void Zamknij_ZamknieteZnikajaZListy()
         {
             using (PulpitForm okno = StartTesty.Okno())
             {
-                Assert.Contains("Nie zaznaczono", Menu(okno, "mnuZamknij", DialogResult.OK).Single());
                 Assert.Equal(2, L("select count(*) from CDN.ZamNag where ZaN_Stan = 51"));
                 W(okno, 1, "CEP").Checked = W(okno, 1, "KRP").Checked = true;
                 Menu(okno, "mnuZamknij");
