@@ -45,10 +45,7 @@ namespace PulpitLogistyka
                 wczytajPary(r.ZWRId);
             }
             ds.podsumujSurowiec();
-            SqlDataReader rd = new SqlCommand("select Mag_Kod from CDN.Magazyny order by Mag_Kod", XLSession.XS.conn).ExecuteReader();
-            while (rd.Read())
-                cbMagazyn.Items.Add(rd.GetString(0));
-            rd.Close();
+            WybierzMagazynForm.dodajMagazyny(cbMagazyn);
             cbMagazyn.SelectedItem = ds.sprawdzMagZrodlowy() ? ds.magZ : ds.ZWPary[0].MagKOD;
             wczytajSurowce();
             dgvZW.DataSource = ds.ZWPary;

@@ -21,20 +21,28 @@ namespace PulpitLogistyka
         {
             using (WybierzMagazynForm f = new WybierzMagazynForm())
             {
-                XLSession.XS.polaczSQL();
-                using (SqlDataReader r = new SqlCommand("select Mag_Kod from CDN.Magazyny order by Mag_Kod", XLSession.XS.conn).ExecuteReader())
-                {
-                    while (r.Read())
-                    {
-                        f.cbMagazyn.Items.Add(r.GetString(0));
-                    }
-                }
+                dodajMagazyny(f.cbMagazyn);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     return (string)f.cbMagazyn.SelectedItem;
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Dodaje do listy kody magazynów systemu XL.
+        /// </summary>
+        public static void dodajMagazyny(ComboBox lista)
+        {
+            XLSession.XS.polaczSQL();
+            using (SqlDataReader r = new SqlCommand("select Mag_Kod from CDN.Magazyny order by Mag_Kod", XLSession.XS.conn).ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    lista.Items.Add(r.GetString(0));
+                }
+            }
         }
     }
 }
