@@ -663,8 +663,8 @@ namespace PulpitLogistyka
 
         /// <summary>
         /// Fills a new dataset and only then swaps it into ListaZamowien. If Fill throws, the error
-        /// is logged and the partly filled or empty set still replaces the list. Cached dimensions
-        /// and pallet data are reset with it.
+        /// is logged and shown, and the partly filled or empty set still replaces the list. Cached
+        /// dimensions and pallet data are reset with it.
         /// </summary>
         public static void odswiezListeZamowien(int centrum, bool wewnetrzne, bool aktualne, bool dostepnosc, bool stanMag, bool wszystkieDaty, int dniWstecz, int dniwPrzod, bool obrobkiplaskie, bool pokazujZrealizowane,int rok, int miesiac)
         {
@@ -682,6 +682,7 @@ namespace PulpitLogistyka
             catch (Exception ee)
             {
                 XS.dodajLoga("Błąd podczas wypełniania tabeli tempListaZamowien: "+ee.Message);
+                MessageBox.Show("Błąd podczas wczytywania listy zamówień: " + ee.Message);
             }
             XS.dodajLoga("Wypełniłem tymczasową baze tempListaZamowien" + tempListaZamowien.Zamowienia.Count);
             dsWymiary.d = new Hashtable();
@@ -855,15 +856,16 @@ namespace PulpitLogistyka
 
         /// <summary>
         /// The clone is shallow, so the returned copy holds the same ZW objects and sees their
-        /// removed positions. Nodes are removed while z.Nodes is enumerated.
+        /// removed positions. The loops walk copies (new ArrayList), because nodes and keys are
+        /// removed while iterating.
         /// </summary>
         public static Hashtable ZostawOkresloneTypy(Hashtable lista,string Typ)
         {
             Hashtable kopia = (Hashtable)lista.Clone();
-            foreach (ZW z in lista.Values)
+            foreach (ZW z in new ArrayList(lista.Values))
             {
                 
-                foreach (ZWPozycja zp in z.Nodes)
+                foreach (ZWPozycja zp in new ArrayList(z.Nodes))
                 {
                     if (zp != null)
                     {
@@ -874,7 +876,7 @@ namespace PulpitLogistyka
 
                             if (z.Nodes.Count == 0)
                             {
-                                lista.Remove(z);
+                                lista.Remove(z.Name);
                             }
                             if (lista.Count == 0)
                             {
@@ -885,7 +887,7 @@ namespace PulpitLogistyka
                 }
                 if (z.Nodes.Count == 0)
                 {
-                    lista.Remove(z);
+                    lista.Remove(z.Name);
                 }
             }
             return kopia;
@@ -1003,8 +1005,9 @@ namespace PulpitLogistyka
                         decimal IloscZam = zp.Ilosc;
 
                         // The settled quantity (ZWR_IloscZam) differs from the order quantity.
-                        // Confirming uses the settled one; declining skips this line.
-                        if (zp.Ilosc != zp.ZWR_IloscZam)
+                        // Confirming uses the settled one; declining skips this line. Lines with
+                        // no settled quantity (0) skip the prompt.
+                        if (zp.ZWR_IloscZam != decimal.Zero && zp.Ilosc != zp.ZWR_IloscZam)
                         {
                             if (System.Windows.Forms.MessageBox.Show("Podczas rozliczenia zmieniono ilość zamówienia, czy kontunować?", "Zmiana ilości zamówienia", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                             {
@@ -1317,20 +1320,15 @@ namespace PulpitLogistyka
                             // keeps the delivery restriction.
                             onlyone = uzupelnijBraki(dokumentID, zp, zwgid, onlyone, ref MMWE, TB, true, true);
                             onlyone = uzupelnijBraki(dokumentID, zp, zwgid, onlyone, ref MMWE, TB, true, false);
-                            // The amount shown to the user is the total still missing minus
-                            // everything taken in the automatic passes. Example: 12 missing, 9
-                            // taken gives 3. Compute returns DBNull for an empty table, which is
-                            // why the type is checked before casting.
+                            // The amount shown to the user is the total still missing after the
+                            // automatic passes, which write the unfilled rest back to each shortage
+                            // row. Example: 12 missing, 9 taken gives 3. Compute returns DBNull for
+                            // an empty table, which is why the type is checked before casting.
                             decimal braki = decimal.Zero;
                             Object braki2 = TB.Braki.Compute("sum(IloscBrakujaca)", "");
                             if (braki2.GetType() == typeof(System.Decimal))
                             {
                               braki = (decimal)braki2;
-                            }
-                            braki2 = TB.PobraneDostawy.Compute("sum(IloscPobrana)", "");
-                            if (braki2.GetType() == typeof(System.Decimal))
-                           {
-                               braki -= (decimal)braki2;
                             }
                             ZamianaDostawForm pf=null;
 
@@ -1351,11 +1349,6 @@ namespace PulpitLogistyka
                                 if (braki2.GetType() == typeof(System.Decimal))
                                 {
                                     braki = (decimal)braki2;
-                                }
-                                braki2 = TB.PobraneDostawy.Compute("sum(IloscPobrana)", "");
-                                if (braki2.GetType() == typeof(System.Decimal))
-                                {
-                                    braki -= (decimal)braki2;
                                 }
                                 pf = new ZamianaDostawForm(TB, zp.TwrKod, braki, false);
                                 pf.ShowDialog();
@@ -2037,6 +2030,7 @@ namespace PulpitLogistyka
             {
                 MessageBox.Show("Wystąpił błąd, podczas Dodawania dokumentu FS " + XLSession.wyswietlblad(result, XLSession.BF_NowyDokument));
                 result = 0;
+                return DOK;
             }
             WPForm PM = new WPForm();
             if (!Settings.Default.Fakturowanie_DodajPalety)
@@ -2126,7 +2120,7 @@ namespace PulpitLogistyka
             bool result = true;
             foreach (ZW z in ZW.Values)
             {
-                result = result && z.ZamMagZrodlowy(nowyMag);
+                result = z.ZamMagZrodlowy(nowyMag) && result;
             }
             return result;
         }
@@ -2207,6 +2201,7 @@ namespace PulpitLogistyka
                     {
                         MessageBox.Show("Wystąpił błąd, podczas Dodawania dokumentu PW " + XLSession.wyswietlblad(result, XLSession.BF_NowyDokument));
                         result = 0;
+                        continue;
                     }
                     foreach (ZW z in ((Hashtable)((Hashtable)MMSegrefuj[Magazyn])[magz]).Values)
                     {
@@ -2366,10 +2361,11 @@ namespace PulpitLogistyka
                 {
                     ZwLp = zp.PozycjaZs;
                 }
-                // rez accumulates: after the first failure it stays false, and later lines keep
-                // their old warehouse in the node even when the SQL call succeeds.
-                rez = ZamMagZrodlowy(amZWGID, ZwLp, nowyMag) & rez;
-                if (rez)
+                // rez accumulates: after the first failure it stays false, but each line whose
+                // SQL call succeeds takes the new warehouse in the node.
+                bool zmieniony = ZamMagZrodlowy(amZWGID, ZwLp, nowyMag);
+                rez = zmieniony & rez;
+                if (zmieniony)
                 {
                     zp.MagZ = nowyMag;
 
@@ -2382,7 +2378,7 @@ namespace PulpitLogistyka
                     {
                         if (zp.ZW_IloscPozostala > decimal.Zero)
                         {
-                            rez = rez && ZamMagZrodlowy(this.ZSGID, zp.PozycjaZs, nowyMag);
+                            rez = ZamMagZrodlowy(this.ZSGID, zp.PozycjaZs, nowyMag) && rez;
                         }
                     }
                 }
@@ -2973,12 +2969,16 @@ namespace PulpitLogistyka
             }
             if ((RezGid != 0) && (DstGid != 0)) 
            { 
-                // The reservation type and both dates are set to fixed values before the delivery
-                // is attached. An update error is shown, but attaching still goes ahead.
-                SqlCommand com = new SqlCommand("update CDN.Rezerwacje set Rez_Typ = 1 , Rez_DataWaznosci = 93890, Rez_DataRezerwacji = 93890 where Rez_GIDNumer = @RezGID" ,XS.connList[getIdPolaczenia()]);
+                // The reservation type and both dates are set before the delivery is attached: the
+                // dates to today plus ileDni (ERP day numbers count from 1800-12-28), or to a fixed
+                // far date without ileDni. An update error is shown, but attaching still goes ahead.
+                SqlCommand com = new SqlCommand("update CDN.Rezerwacje set Rez_Typ = 1 , Rez_DataWaznosci = @Data, Rez_DataRezerwacji = @Data where Rez_GIDNumer = @RezGID" ,XS.connList[getIdPolaczenia()]);
                 SqlParameter RezGIDA = new SqlParameter("@RezGID", SqlDbType.Int);
                 RezGIDA.Value = RezGid;
                 com.Parameters.Add(RezGIDA);
+                SqlParameter Data = new SqlParameter("@Data", SqlDbType.Int);
+                Data.Value = ileDni > 0 ? (DateTime.Today.AddDays(ileDni) - new DateTime(1800, 12, 28)).Days : 93890;
+                com.Parameters.Add(Data);
                 try
                 {
                     com.ExecuteScalar();

@@ -83,6 +83,10 @@ namespace PulpitLogistyka {
                         retVal = false;
                     }
                 }
+                else
+                {
+                    retVal = false;
+                }
             }
             return retVal;
         }
@@ -151,6 +155,10 @@ namespace PulpitLogistyka {
                         retVal = false;
                     }
 
+                }
+                else
+                {
+                    retVal = false;
                 }
             }
             return retVal;

@@ -788,7 +788,7 @@ namespace PulpitLogistyka
                 sqlC.Parameters.Add(p5);
 
                 SqlParameter p6 = new SqlParameter("@RWIlosc", SqlDbType.Decimal);
-                p6.Value = surRow.SurIlosc;
+                p6.Value = surRow.RWIlosc;
                 sqlC.Parameters.Add(p6);
 
                 SqlParameter p7 = new SqlParameter("@OpeId", SqlDbType.Int);
@@ -824,6 +824,10 @@ namespace PulpitLogistyka
                     // exception. A null result stores 0.
                     if (rtrn)
                         surRow.ZwP_Id = ret;
+                }
+                else
+                {
+                    rtrn = false;
                 }
             }
             return rtrn;
@@ -879,6 +883,10 @@ namespace PulpitLogistyka
                         {
                             rtrn = false;
                         }
+                    }
+                    else
+                    {
+                        rtrn = false;
                     }
                 }
             }

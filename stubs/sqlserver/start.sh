@@ -9,7 +9,7 @@ PORT="${TDS_PORT:-14330}"
 LOG="${TDS_LOG:-/tmp/tdsserver.log}"
 pgsql() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d postgres "$@"; }
 
-pg_lsclusters | grep '^15 *main .*online' >/dev/null || pg_ctlcluster 15 main start
+pg_lsclusters | grep '^15 *main .*online' >/dev/null || pg_ctlcluster 15 main start 9>&-
 pgsql -tAc "select 1 from pg_roles where rolname = 'pulpit'" | grep 1 >/dev/null ||
   pgsql -c "create role pulpit login superuser password 'pulpit'"
 pgsql -c "drop database if exists cdnxl with (force)" -c "create database cdnxl owner pulpit"

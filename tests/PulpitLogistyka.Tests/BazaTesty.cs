@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using polanski_lib;
 using Xunit;
 
@@ -29,6 +30,14 @@ namespace PulpitLogistyka.Tests
             Assert.Equal(new[] { 111, 112 }, odswiez(false, 2));
             dsZWPanel.ZamowieniaRow r = ZW.ListaZamowien.Zamowienia.First(z => z.ZS_GIDNumer == 112);
             Assert.Equal(new object[] { "DACHPOL", "KRA", 30m }, new object[] { r.Knt_Kod, r.ZS_MAG_Kod, r.ZS_IloscZam });
+
+            // zapytanie listy się nie udaje: użytkownik dostaje komunikat
+            Srodowisko.Skalar("alter view CDN.ZWPanelNowy2 rename to ZWPanelNowy2Brak");
+            using (Dialogi d = new Dialogi(DialogResult.OK))
+            {
+                Assert.Empty(odswiez(true, 1));
+                Assert.Contains("listy zamówień", d.Pokazane.Single());
+            }
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using polanski_lib;
 using PulpitLogistyka.Properties;
 using Xunit;
 
@@ -28,7 +30,7 @@ namespace PulpitLogistyka.Tests
             return string.Join(" ", t.Rows.Cast<DataRow>().GroupBy(r => r[0] + ":" + r[1] + ":" + r[2]).Select(g => g.Key + ":" + string.Join(",", g.Select(r => r[3] + "=" + ((decimal)r[4]).ToString("0.##")))));
         }
 
-        private static void Uruchom(OperacjeState operacja, Func<Form, DialogResult> odpowiedz, params int[] zw)
+        private static List<string> Uruchom(OperacjeState operacja, Func<Form, DialogResult> odpowiedz, params int[] zw)
         {
             using (PulpitForm okno = StartTesty.Okno())
             {
@@ -36,9 +38,10 @@ namespace PulpitLogistyka.Tests
                 {
                     ((TreeView)okno.Controls.Find("drzewo", true)[0]).Nodes.Cast<ZW>().Single(z => z.ZWGIDNumer == g).Checked = true;
                 }
-                using (new Dialogi(Enumerable.Repeat<object>(odpowiedz, 20).ToArray()))
+                using (Dialogi d = new Dialogi(Enumerable.Repeat<object>(odpowiedz, 20).ToArray()))
                 {
                     StartTesty.Kliknij(okno, operacja);
+                    return d.Pokazane;
                 }
             }
         }
@@ -57,6 +60,26 @@ namespace PulpitLogistyka.Tests
             string przed = Dokumenty();
             Uruchom(OperacjeState.FS, f => DialogResult.OK, 201, 202);
             Assert.Equal(przed, Dokumenty());
+        }
+
+        [Fact]
+        public void FS_DokumentOdrzuconyPrzezXL_BezPozycjiIZamkniecia()
+        {
+            // sesja XL, której XL już nie zna: nowy dokument odrzucony
+            int sesja = XLSession.XS.sesja;
+            XLSession.XS.sesja = 0;
+            List<string> pokazane;
+            try
+            {
+                pokazane = Uruchom(OperacjeState.FS, f => DialogResult.OK, 206);
+            }
+            finally
+            {
+                XLSession.XS.sesja = sesja;
+            }
+            Assert.Single(pokazane, p => p.Contains("Wystąpił błąd"));
+            Assert.Contains(pokazane, p => p.Contains("Dodawania dokumentu FS"));
+            Assert.Equal("", Dokumenty());
         }
 
         [Fact]

@@ -98,6 +98,8 @@ namespace PulpitLogistyka.Tests
         {
             // dostawa 4000 nie pochodzi z PW zamówienia i jest dla otwartego ZW 212: przebiegi automatyczne jej nie biorą
             Srodowisko.Skalar("update CDN.Dostawy set Dst_TrnTyp = 0, Dst_TrnNumer = 0, Dst_ZamNumer = 212 where Dst_GIDNumer = 521");
+            // rozliczenie dachu bez ilości (0): pozycja idzie bez pytania o zmienioną ilość
+            Srodowisko.Skalar("update CDN.ZWRozlicz set ZamIlosc = 0 where ZamNumer = 211");
             List<string> braki = new List<string>();
             using (PulpitForm okno = StartTesty.Okno())
             {
@@ -120,9 +122,27 @@ namespace PulpitLogistyka.Tests
             Assert.Contains("brakuje jeszcze 4,4000", braki[0]);
             Assert.Contains("Czy uzupełnić", braki[0]);
             Assert.EndsWith("| 4000=4,4000", braki[0]);
+            Assert.Contains("brakuje jeszcze 0,0000.", braki[1]);
             Assert.EndsWith("| ", braki[1]);
             Assert.Equal(9.9m, Ilosc("select TrE_Ilosc from CDN.TraElem where TrE_GIDTyp = 1603 and TrE_ZamNumer = 211"));
             Assert.Equal(4.4m, Ilosc("select sum(TrS_Ilosc) from CDN.TraSElem where TrS_ZamNumer = 211 and TrS_ZamLp = 3 and TrS_DstNumer = 521"));
+        }
+
+        [Fact]
+        public void MMW_DokumentOdrzucony_BezPozycjiIZamkniecia()
+        {
+            using (PulpitForm okno = StartTesty.Okno())
+            {
+                Zaznacz(okno, "1/WRP");
+                Srodowisko.Skalar("update CDN.Magazyny set Mag_Kod = 'WRO2' where Mag_Kod = 'WRO'");
+                using (Dialogi d = Odpowiadaj(f => f is WMForm ? DialogResult.Cancel : DialogResult.No))
+                {
+                    StartTesty.Kliknij(okno, OperacjeState.MMW);
+                    Assert.Single(d.Pokazane, p => p.Contains("Wystąpił błąd"));
+                    Assert.Contains(d.Pokazane, p => p.Contains("Dodawania dokumentu"));
+                }
+            }
+            Assert.Equal(0, Srodowisko.Liczba("select count(*) from CDN.TraNag where TrN_GIDTyp = 1603"));
         }
 
         [Fact]

@@ -133,6 +133,9 @@ namespace PulpitLogistyka.Tests
                 Menu(okno, "mnuRezerwuj", wybierz);
                 Assert.Equal(new[] { 514, wProd }, lista);
                 Assert.Equal(wProd * 10 + 1, L(rez));
+                // ważna RezerwacjaRecznaIleDni dni (data XL: dni od 1800-12-28)
+                Assert.Equal((DateTime.Today.AddDays(Settings.Default.RezerwacjaRecznaIleDni) - new DateTime(1800, 12, 28)).Days,
+                    L("select Rez_DataWaznosci from CDN.Rezerwacje where Rez_GIDNumer = 605"));
                 Assert.True(((ZWPozycja)W(okno, 5, "CEP").Nodes[0]).ZSRezZasob);
             }
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using polanski_lib;
 using PulpitLogistyka.Properties;
 using Xunit;
 
@@ -181,6 +183,32 @@ namespace PulpitLogistyka.Tests
                 new[] { ral, mat, oc, ac, dach, bez }.Select(mb));
             Assert.Equal(new[] { "FILC 10,5", "FOLIA.MAT 9,6", "FOLIA.RAL 58,5" }, ds.Elementy.Where(e => e.ZRE_DokId == 0)
                 .Select(e => e.ZRE_TwrKod + " " + e.ZRE_Ilosc).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void ZapisParyIRozliczenia_BezPolaczeniaZBaza_False()
+        {
+            dsZW ds = new dsZW();
+            dsZW.ZWParyRow z = Zlecenie(ds, 2, T35, "S", "m2", 50, 48);
+            dsZW.SurParyRow s = ds.DodajSUR(Krag(ds, 505), z);
+            s.ZwP_Id = 1;
+            ds.trybParowanie = ds.trybRozliczanie = true;
+            // połączenie programu na port, na którym nic nie słucha
+            SqlConnection c = XLSession.XS.conn;
+            string polaczenie = c.ConnectionString;
+            SqlConnectionStringBuilder b = new SqlConnectionStringBuilder(polaczenie);
+            b.DataSource = b.DataSource.Split(',')[0] + ",1";
+            c.Close();
+            c.ConnectionString = b.ConnectionString;
+            try
+            {
+                Assert.Equal(new[] { false, false, false, false },
+                    new[] { ds.dodajPareDoBazy(s), ds.dodajPareZWBaza(z), ds.dodajRozliczenieDlaPary(s), ds.dodajRozliczenieDlaParyZW(z, 902) });
+            }
+            finally
+            {
+                c.ConnectionString = polaczenie;
+            }
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using PulpitLogistyka.Properties;
 using Xunit;
 
@@ -80,6 +82,18 @@ namespace PulpitLogistyka.Tests
                 Assert.Equal(folia[i], zp.folia);
                 Assert.Equal(i == 0, zp.filc);
             }
+        }
+
+        [Fact]
+        public void ZostawOkresloneTypy_DwieKolejnePozycjeInnegoTypu()
+        {
+            dsZWPanel ds = new dsZWPanel();
+            dodaj(ds, 1, "T", "TW.1", "", "");
+            dodaj(ds, 1, "O", "OB.1", "", "");
+            dodaj(ds, 1, "S", "BL.S.PO.1", "", "");
+            ZW z = new ZW(ds, (dsZWPanel.ZamowieniaRow)ds.Zamowienia.Rows[0]);
+            ZW.ZostawOkresloneTypy(new Hashtable { { z.Name, z } }, "S");
+            Assert.Equal(new[] { "S" }, z.Nodes.Cast<ZWPozycja>().Select(p => p.Typ));
         }
 
         private static void dodaj(dsZWPanel ds, int gid, string typ, string kod, string folia, string filc)
