@@ -294,7 +294,7 @@ namespace PulpitLogistyka
             DOK.Seria = Settings.Default.Produkcja_PWSeria;
             DOK.MagazynZ = ds.magZ;
             DOK.MagazynD = ds.magZ;
-            DOK.ZamTyp = 960;
+            DOK.ZamTyp = XLSession.ZWTyp;
             DOK.ZamFirma = XLSession.XS.getGIDFirma();
             DOK.Opis = opis;
             int dokid = 0;
@@ -322,7 +322,7 @@ namespace PulpitLogistyka
             E.DstTyp = XLSession.DSTAPITyp;
             E.DstNumer = dst;
             E.ZamFirma = XLSession.XS.getGIDFirma();
-            E.ZamTyp = 960;
+            E.ZamTyp = XLSession.ZWTyp;
             E.ZamNumer = zamNumer;
             E.ZamLp = zamLp;
             int wynik = global::cdn_api.cdn_api.XLDodajPozycje(dokid, E);

@@ -401,12 +401,12 @@ namespace PulpitLogistyka
         public void ZwiekszIloscKopii()
         {
 
-            int ikdp = (int)XS.zwiekszAtrybut("IloscKopii", 960, this.ZWGIDNumer, 0, decimal.One);
+            int ikdp = (int)XS.zwiekszAtrybut("IloscKopii", XLSession.ZWTyp, this.ZWGIDNumer, 0, decimal.One);
             ikdp += 1;
             setIloscKopii(ikdp);
             this.przeliczKolor();
-            XLSession.XS.ustawAtrybutTS("TSWydruk", 960, this.ZWGIDNumer);
-            XLSession.XS.ustawAtrybut("wydrukowane", "StatusProdukcja", 960, this.ZWGIDNumer);
+            XLSession.XS.ustawAtrybutTS("TSWydruk", XLSession.ZWTyp, this.ZWGIDNumer);
+            XLSession.XS.ustawAtrybut("wydrukowane", "StatusProdukcja", XLSession.ZWTyp, this.ZWGIDNumer);
         }
 
         /// <summary>
@@ -1042,7 +1042,7 @@ namespace PulpitLogistyka
                                     if (zp.DstGid != 0)
                                     {
                                         MMWE.DstFirma = XLSession.XS.getGIDFirma();
-                                        MMWE.DstTyp = 160;
+                                        MMWE.DstTyp = XLSession.DSTAPITyp;
                                         MMWE.DstNumer = zp.DstGid;
                                         MMWE.Cecha = zp.DstCecha;
                                         rezerwacja = true;
@@ -1050,7 +1050,7 @@ namespace PulpitLogistyka
                                 MMWE.CenaP = zp.CenaPodstawowa.ToString();
                                 MMWE.Cena = zp.Cena.ToString();
                                 MMWE.ZamFirma = XLSession.XS.getGIDFirma();
-                                MMWE.ZamTyp = 960;
+                                MMWE.ZamTyp = XLSession.ZWTyp;
                                 MMWE.ZamNumer = zwgid;
 
                                 decimal cala = 0;
@@ -1110,7 +1110,7 @@ namespace PulpitLogistyka
                                             il = cala;
                                         }
                                         MMWE.DstFirma = XLSession.XS.getGIDFirma();
-                                        MMWE.DstTyp = 160;
+                                        MMWE.DstTyp = XLSession.DSTAPITyp;
                                         MMWE.DstNumer = td.DstGID;
                                     }
                                     else
@@ -1186,14 +1186,14 @@ namespace PulpitLogistyka
                                     if (zp.DstGid != 0)
                                     {
                                         MMSE.DstFirma = XLSession.XS.getGIDFirma();
-                                        MMSE.DstTyp = 160;
+                                        MMSE.DstTyp = XLSession.DSTAPITyp;
                                         MMSE.DstNumer = zp.DstGid;
                                         MMSE.Cecha = zp.DstCecha;
                                         rezerwacja = true;
                                     }
 
                                     MMSE.ZamFirma = XLSession.XS.getGIDFirma();
-                                    MMSE.ZamTyp = 960;
+                                    MMSE.ZamTyp = XLSession.ZWTyp;
                                     MMSE.ZamNumer = zwgid;
                                
                                     decimal cala = 0;
@@ -1242,7 +1242,7 @@ namespace PulpitLogistyka
                                                 il = cala;
                                             }
                                             MMSE.DstFirma = XLSession.XS.getGIDFirma();
-                                            MMSE.DstTyp = 160;
+                                            MMSE.DstTyp = XLSession.DSTAPITyp;
                                             MMSE.DstNumer = td.DstGID;
                                         }
                                         else
@@ -1295,7 +1295,7 @@ namespace PulpitLogistyka
                             if (zp.DstGid != 0)
                             {
                                 MMSE.DstFirma = XLSession.XS.getGIDFirma();
-                                MMSE.DstTyp = 160;
+                                MMSE.DstTyp = XLSession.DSTAPITyp;
                                 MMSE.DstNumer = zp.DstGid;
                                 MMSE.Cecha = zp.DstCecha;
                                 rezerwacja = true;
@@ -1466,14 +1466,14 @@ namespace PulpitLogistyka
                                 if (zp.DstGid != 0)
                                 {
                                     MMWE.DstFirma = XLSession.XS.getGIDFirma();
-                                    MMWE.DstTyp = 160;
+                                    MMWE.DstTyp = XLSession.DSTAPITyp;
                                     MMWE.DstNumer = zp.DstGid;
                                     MMWE.Cecha = zp.DstCecha;
                                 }
                                 MMWE.CenaP = zp.CenaPodstawowa.ToString();
                                 MMWE.Cena = zp.Cena.ToString();
                                 MMWE.ZamFirma = XLSession.XS.getGIDFirma();
-                                MMWE.ZamTyp = 960;
+                                MMWE.ZamTyp = XLSession.ZWTyp;
                                 MMWE.ZamNumer = zwgid;
                                 if (zw.isZS)
                                 {
@@ -1507,7 +1507,7 @@ namespace PulpitLogistyka
                                     if (zp.DstGid != 0)
                                     {
                                         MMSE.DstFirma = XLSession.XS.getGIDFirma();
-                                        MMSE.DstTyp = 160;
+                                        MMSE.DstTyp = XLSession.DSTAPITyp;
                                         MMSE.DstNumer = zp.DstGid;
                                         MMSE.Cecha = zp.DstCecha;
                                         rezerwacja = true;
@@ -1542,7 +1542,7 @@ namespace PulpitLogistyka
                                 MMSE.IloscReq = 1;
                                 MMSE.Magazyn = zp.MagZ;
                                 MMSE.ZamFirma = XLSession.XS.getGIDFirma();
-                                MMSE.ZamTyp = 960;
+                                MMSE.ZamTyp = XLSession.ZWTyp;
                                 MMSE.ZamNumer = zwgid;
                                 if (zw.isZS)
                                 {
@@ -1590,7 +1590,7 @@ namespace PulpitLogistyka
                     atrybut.AtrFirma = XLSession.XS.getGIDFirma();
                     atrybut.AtrLp = 0;
                      atrybut.AtrNumer = zw.ZWGIDNumer;
-                    atrybut.AtrTyp = 960;
+                    atrybut.AtrTyp = XLSession.ZWTyp;
                     atrybut.Wartosc = zw.ZWPelny;
                     result = global::cdn_api.cdn_api.XLDodajAtrybut(XLSession.XS.sesja, atrybut);
                     if (result != 0)
@@ -1777,13 +1777,13 @@ namespace PulpitLogistyka
                                 MMWE.Cena = product.Cena.ToString();
                                 tmpZwPoz = brak.ZamLp;
                                 MMWE.ZamFirma = XLSession.XS.getGIDFirma();
-                                MMWE.ZamTyp = 960;
+                                MMWE.ZamTyp = XLSession.ZWTyp;
                                 MMWE.ZamNumer = NumerZam;
                                 MMWE.ZamLp = tmpZwPoz;
 
                                 MMWE.Ilosc = sesja.ToString();
                                 MMWE.DstFirma = XLSession.XS.getGIDFirma();
-                                MMWE.DstTyp = 160;
+                                MMWE.DstTyp = XLSession.DSTAPITyp;
                                 MMWE.DstNumer = data.DstGID;
                                 result = global::cdn_api.cdn_api.XLDodajPozycje(dokumentID, MMWE);
                                 if (result != 0)
@@ -1812,11 +1812,11 @@ namespace PulpitLogistyka
                                 MMSE.CechaReq = 1;
 
                                 MMSE.DstFirma = XLSession.XS.getGIDFirma();
-                                MMSE.DstTyp = 160;
+                                MMSE.DstTyp = XLSession.DSTAPITyp;
                                 MMSE.DstNumer = data.DstGID;
                                 tmpZwPoz = brak.ZamLp;
                                 MMSE.ZamFirma = XLSession.XS.getGIDFirma();
-                                MMSE.ZamTyp = 960;
+                                MMSE.ZamTyp = XLSession.ZWTyp;
                                 MMSE.ZamNumer = NumerZam;
                                 MMSE.ZamLp = tmpZwPoz;
 
@@ -1995,7 +1995,7 @@ namespace PulpitLogistyka
                 DOK.Akronim = kntsymbol;
             }
             DOK.Zwiazane = ZaliczkoweForm.pobierzFakturyZaliczkowe(zwiazane, linkiZS);
-            DOK.ZamTyp =960;
+            DOK.ZamTyp = XLSession.ZWTyp;
             DOK.ZamFirma = XLSession.XS.getGIDFirma();
             
             DOK.Opis = zamowienia;
@@ -2192,7 +2192,7 @@ namespace PulpitLogistyka
                     DOK.Tryb = 1;
                     DOK.MagazynD = Magazyn;
                     DOK.MagazynZ = magz;
-                    DOK.ZamTyp = 960;
+                    DOK.ZamTyp = XLSession.ZWTyp;
                     DOK.ZamFirma = XLSession.XS.getGIDFirma();
                     DOK.Opis = zamowienia;
                     int dokid = 9;
@@ -2797,11 +2797,11 @@ namespace PulpitLogistyka
                     dsWymiary wymiary;
                     if (T)
                      {
-                         wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, 960, zwRow.ZS_NumerDachu);
+                         wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, XLSession.ZWTyp, zwRow.ZS_NumerDachu);
                      }
                      else
                      {
-                         wymiary = new dsWymiary(XS.conn, zwRow.ZW_GIDNumer, 960, zwRow.ZW_NumerDachu);
+                         wymiary = new dsWymiary(XS.conn, zwRow.ZW_GIDNumer, XLSession.ZWTyp, zwRow.ZW_NumerDachu);
                      }
 
                     if (wymiary != null)
@@ -2892,11 +2892,11 @@ namespace PulpitLogistyka
                     dsWymiary wymiary;
                     if (T)
                     {
-                        wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, 960, zwRow.ZS_NumerDachu);
+                        wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, XLSession.ZWTyp, zwRow.ZS_NumerDachu);
                     }
                     else
                     {
-                        wymiary = new dsWymiary(XS.conn, zwRow.ZW_GIDNumer, 960, zwRow.ZW_NumerDachu);
+                        wymiary = new dsWymiary(XS.conn, zwRow.ZW_GIDNumer, XLSession.ZWTyp, zwRow.ZW_NumerDachu);
                     }
                     if (wymiary != null)
                     {

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Data.SqlClient;
+using polanski_lib;
 
 namespace PulpitLogistyka
 {
@@ -30,7 +31,7 @@ namespace PulpitLogistyka
             string klucz = gid + "/" + nrDachu;
             if (!d.ContainsKey(klucz))
             {
-                dsWymiary w = new dsWymiary(conn, gid, 960, nrDachu);
+                dsWymiary w = new dsWymiary(conn, gid, XLSession.ZWTyp, nrDachu);
                 d[klucz] = w.Wymiary.Count > 0 ? w : null;
             }
             return (dsWymiary)d[klucz];
