@@ -401,9 +401,9 @@ namespace PulpitLogistyka
         public void ZwiekszIloscKopii()
         {
 
-            int ikdp = (int)XS.zwiekszAtrybut("IloscKopii", XLSession.ZWTyp, this.ZWGIDNumer, 0, decimal.One);
-            ikdp += 1;
-            setIloscKopii(ikdp);
+            int iloscKopii = (int)XS.zwiekszAtrybut("IloscKopii", XLSession.ZWTyp, this.ZWGIDNumer, 0, decimal.One);
+            iloscKopii += 1;
+            setIloscKopii(iloscKopii);
             this.przeliczKolor();
             XLSession.XS.ustawAtrybutTS("TSWydruk", XLSession.ZWTyp, this.ZWGIDNumer);
             XLSession.XS.ustawAtrybut("wydrukowane", "StatusProdukcja", XLSession.ZWTyp, this.ZWGIDNumer);
@@ -1380,30 +1380,30 @@ namespace PulpitLogistyka
                                 }
                                 else
                                 {
-                                    // zmwgdip tells ZamienTowar which order to change: 3 for a ZW
+                                    // zmienGdzie tells ZamienTowar which order to change: 3 for a ZW
                                     // with an open quantity, 2 for a ZW without one, 1 for a ZS.
-                                    int zmwgdip = 0;
+                                    int zmienGdzie = 0;
                                     if (!zw.isZS)
                                     {
                                         if (zp.ZW_IloscPozostala>decimal.Zero)
                                         {
-                                            zmwgdip = 3;
+                                            zmienGdzie = 3;
                                         }
                                         else
                                         {
-                                            zmwgdip = 2;
+                                            zmienGdzie = 2;
                                         }
                                     }
                                     else
                                     {
-                                        zmwgdip = 1;
+                                        zmienGdzie = 1;
                                     }
                                     // A replacement product is only asked for while no position
                                     // has been added yet. IloscPozycji is only increased after the
                                     // loop ends, so inside the loop it is always 0 here.
                                     if (IloscPozycji == 0)
                                     {
-                                        nowytowar = ZamianaTowaru.ZamienTowar(nowytowar, zp.MagZ, zp.Ilosc, zp.PWGIDNumer, zp.TWRGID, zw.ZWGIDNumer, zp.PozycjaZw, zw.ZSGID, zp.PozycjaZs,zmwgdip);
+                                        nowytowar = ZamianaTowaru.ZamienTowar(nowytowar, zp.MagZ, zp.Ilosc, zp.PWGIDNumer, zp.TWRGID, zw.ZWGIDNumer, zp.PozycjaZw, zw.ZSGID, zp.PozycjaZs,zmienGdzie);
                                     }
                                 }
                             }
@@ -1427,7 +1427,7 @@ namespace PulpitLogistyka
                                     MMWE.StawkaPod = 0;
                                     MMWE.Vat = "E";
                                 }
-                                decimal az = zp.Ilosc;
+                                decimal doDodania = zp.Ilosc;
 
 
                                 
@@ -1438,7 +1438,7 @@ namespace PulpitLogistyka
                                 {
                                     if (System.Windows.Forms.MessageBox.Show("Podczas rozliczania została zmieniona ilość zamówienia. Czy kontynuować", "Zmieniono ilość", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                     {
-                                        az = zp.ZWR_IloscZam;
+                                        doDodania = zp.ZWR_IloscZam;
                                     }
                                     else
                                     {
@@ -1450,15 +1450,15 @@ namespace PulpitLogistyka
                                 // takes the smaller value. Otherwise the element takes the order
                                 // quantity, and any excess goes to a sub-element. Example: order
                                 // 10 and settled 12 give element 10 and sub-element 2.
-                                if (az < zp.Ilosc)
+                                if (doDodania < zp.Ilosc)
                                 {
-                                    MMWE.Ilosc = az.ToString();
-                                    az = 0;
+                                    MMWE.Ilosc = doDodania.ToString();
+                                    doDodania = 0;
                                 }
                                 else
                                 {
                                     MMWE.Ilosc = zp.Ilosc.ToString();
-                                    az -= zp.Ilosc;
+                                    doDodania -= zp.Ilosc;
                                 }
                                 MMWE.IloscReq = 1;
                                 MMWE.MagReq = 1;
@@ -1492,7 +1492,7 @@ namespace PulpitLogistyka
                                 { 
                                     result = global::cdn_api.cdn_api.XLDodajPozycje(dokumentID, MMWE);
                                 }
-                                if (az > decimal.Zero)
+                                if (doDodania > decimal.Zero)
                                 {
                                     MMSE = new XLDokumentSubElemInfo_20171();
                                     MMSE.Wersja = XLSession.ApiWersja;
@@ -1514,7 +1514,7 @@ namespace PulpitLogistyka
                                     }
 
                                     MMWE.IloscReq = 1;
-                                    MMSE.Ilosc = az.ToString();
+                                    MMSE.Ilosc = doDodania.ToString();
 
                                     result = global::cdn_api.cdn_api.XLDodajSubPozycje(dokumentID, MMSE);
                                     if (result != 0)
@@ -1644,11 +1644,11 @@ namespace PulpitLogistyka
                         }
                     }
                     string iloscDodana = XLSession.XS.getSqlSingleValue( "select TrE_Ilosc Ilosc from CDN.TraElem where TrE_GIDNumer = " + MMWE.GIDNumer + " and TrE_GIDTyp = " + MMWE.GIDTyp + "  and TrE_GIDLp = " + MMWE.GIDLp);
-                    decimal test = decimal.Zero;
-                    decimal.TryParse(iloscDodana, out test);
-                    if (zp.Ilosc != test)
+                    decimal dodanaIlosc = decimal.Zero;
+                    decimal.TryParse(iloscDodana, out dodanaIlosc);
+                    if (zp.Ilosc != dodanaIlosc)
                     {
-                        MessageBox.Show("Dodana do dokumentu ilość : " + test+ "(poz. "+MMWE.GIDLp+") "+ zp.TwrKod + "" +
+                        MessageBox.Show("Dodana do dokumentu ilość : " + dodanaIlosc+ "(poz. "+MMWE.GIDLp+") "+ zp.TwrKod + "" +
                             "różni się od ilości : " + zp.Ilosc + " na zamówieniu(" + zw.Name + " poz " + zp.PozycjaLp + ")");
                     }
                     if (Settings.Default.Fakturowanie_DodajPalety)
@@ -1671,7 +1671,7 @@ namespace PulpitLogistyka
         {
             int result = 0;
             int tmpZwPoz = 0;
-            decimal ii = 0;
+            decimal brakuje = 0;
               XLDokumentSubElemInfo_20171 MMSE = null;
             
                 string query = string.Empty;
@@ -1704,11 +1704,11 @@ namespace PulpitLogistyka
                 XLSession.XS.kopiujQueryDoSchowka(adapter);
                 adapter.Fill(TB, "Dostawy");
                 int poz = 0;
-                decimal sesja = decimal.Zero;
+                decimal doPobrania = decimal.Zero;
                 bool pierwsza = true;
                 foreach (TabekaBrakow.BrakiRow brak in TB.Braki.Select("IloscBrakujaca>0"))
                 {
-                    ii = decimal.Zero;
+                    brakuje = decimal.Zero;
                     result = 0;
                     tmpZwPoz = 0;
                     pierwsza = false;
@@ -1726,15 +1726,15 @@ namespace PulpitLogistyka
                          sel = (TabekaBrakow.DostawyRow[])TB.Dostawy.Select(qu);
                    
                     }
-                        ii = brak.IloscBrakujaca;
+                        brakuje = brak.IloscBrakujaca;
                     poz = 0;
-                    while ((poz < sel.Length) && (ii > decimal.Zero))
+                    while ((poz < sel.Length) && (brakuje > decimal.Zero))
                     {
-                        TabekaBrakow.DostawyRow data = sel[poz];
+                        TabekaBrakow.DostawyRow dostawa = sel[poz];
                         // PobraneDostawy records how much of each delivery earlier passes have
                         // already taken, so a delivery is never drawn beyond its quantity across
                         // several shortages or calls.
-                        TabekaBrakow.PobraneDostawyRow[] pd = (TabekaBrakow.PobraneDostawyRow[])TB.PobraneDostawy.Select("DstGID = " + data.DstGID);
+                        TabekaBrakow.PobraneDostawyRow[] pd = (TabekaBrakow.PobraneDostawyRow[])TB.PobraneDostawy.Select("DstGID = " + dostawa.DstGID);
                         TabekaBrakow.PobraneDostawyRow pdr;
                         if (pd.Length > 0)
                         {
@@ -1748,19 +1748,19 @@ namespace PulpitLogistyka
                         }
                         if (pierwsza)
                         {
-                            sesja = data.DstIlosc;
+                            doPobrania = dostawa.DstIlosc;
                         }
                         else
                         {
                             // For a delivery already used, only the unused remainder is available.
-                            // Example: delivery 10, taken 7, gives sesja 3.
-                            sesja = (pdr.IloscDostawa - pdr.IloscPobrana);
+                            // Example: delivery 10, taken 7, gives doPobrania 3.
+                            doPobrania = (pdr.IloscDostawa - pdr.IloscPobrana);
                         }
                         // Take no more than the shortage still open. Example: remainder 3 with 2
-                        // missing gives sesja 2, and ii falls to 0.
-                        if (sesja > ii)
-                            sesja = ii;
-                        if (sesja > decimal.Zero)
+                        // missing gives doPobrania 2, and brakuje falls to 0.
+                        if (doPobrania > brakuje)
+                            doPobrania = brakuje;
+                        if (doPobrania > decimal.Zero)
                         {
                             if (pierwszy)
                             {
@@ -1771,7 +1771,7 @@ namespace PulpitLogistyka
                                 MMWE.IloscReq = 1;
                                 MMWE.MagReq = 1;
                                 MMWE.Magazyn = product.MagZ;
-                                MMWE.Cecha = data.DstCecha.ToString();
+                                MMWE.Cecha = dostawa.DstCecha.ToString();
                                 MMWE.CechaReq =  1;
                                 MMWE.CenaP = product.CenaPodstawowa.ToString();
                                 MMWE.Cena = product.Cena.ToString();
@@ -1781,10 +1781,10 @@ namespace PulpitLogistyka
                                 MMWE.ZamNumer = NumerZam;
                                 MMWE.ZamLp = tmpZwPoz;
 
-                                MMWE.Ilosc = sesja.ToString();
+                                MMWE.Ilosc = doPobrania.ToString();
                                 MMWE.DstFirma = XLSession.XS.getGIDFirma();
                                 MMWE.DstTyp = XLSession.DSTAPITyp;
-                                MMWE.DstNumer = data.DstGID;
+                                MMWE.DstNumer = dostawa.DstGID;
                                 result = global::cdn_api.cdn_api.XLDodajPozycje(dokumentID, MMWE);
                                 if (result != 0)
                                 {
@@ -1806,14 +1806,14 @@ namespace PulpitLogistyka
                                 MMSE.EleLp = MMWE.GIDLp;
 
                                 MMSE.Wersja = XLSession.ApiWersja;
-                                MMSE.Ilosc = sesja.ToString();
+                                MMSE.Ilosc = doPobrania.ToString();
                                 MMSE.IloscReq = 1;
-                                MMSE.Cecha = data.DstCecha.ToString();
+                                MMSE.Cecha = dostawa.DstCecha.ToString();
                                 MMSE.CechaReq = 1;
 
                                 MMSE.DstFirma = XLSession.XS.getGIDFirma();
                                 MMSE.DstTyp = XLSession.DSTAPITyp;
-                                MMSE.DstNumer = data.DstGID;
+                                MMSE.DstNumer = dostawa.DstGID;
                                 tmpZwPoz = brak.ZamLp;
                                 MMSE.ZamFirma = XLSession.XS.getGIDFirma();
                                 MMSE.ZamTyp = XLSession.ZWTyp;
@@ -1832,26 +1832,26 @@ namespace PulpitLogistyka
                             // manual form.
                             if (result == 0)
                             {
-                                ii -= sesja;
+                                brakuje -= doPobrania;
                                 if (!pierwsza)
                                 {
-                                    pdr.IloscPobrana = pdr.IloscPobrana + sesja;
+                                    pdr.IloscPobrana = pdr.IloscPobrana + doPobrania;
                                 }
                                 else
                                 {
-                                    pdr.DstGID = data.DstGID;
-                                    pdr.IloscPobrana = sesja;
-                                    pdr.IloscDostawa = data.DstIlosc;
-                                    pdr.DstCecha = data.DstCecha;
-                                    pdr.PW = data.DstPW;
-                                    pdr.PWGID = data.DstPWGID;
-                                    pdr.ZS = data.DstZS;
-                                    pdr.ZSGID = data.DstZSGID;
-                                    pdr.ZW = data.DstZW;
-                                    pdr.ZWGID = data.DstZWGID;
-                                    pdr.Filia = data.DstFilia;
-                                    pdr.Kontrahent = data.DstKnt;
-                                    pdr.Realizacja = data.DstRealizacja;
+                                    pdr.DstGID = dostawa.DstGID;
+                                    pdr.IloscPobrana = doPobrania;
+                                    pdr.IloscDostawa = dostawa.DstIlosc;
+                                    pdr.DstCecha = dostawa.DstCecha;
+                                    pdr.PW = dostawa.DstPW;
+                                    pdr.PWGID = dostawa.DstPWGID;
+                                    pdr.ZS = dostawa.DstZS;
+                                    pdr.ZSGID = dostawa.DstZSGID;
+                                    pdr.ZW = dostawa.DstZW;
+                                    pdr.ZWGID = dostawa.DstZWGID;
+                                    pdr.Filia = dostawa.DstFilia;
+                                    pdr.Kontrahent = dostawa.DstKnt;
+                                    pdr.Realizacja = dostawa.DstRealizacja;
                                     TB.PobraneDostawy.Rows.Add(pdr);
                                 }
                             }
@@ -1860,7 +1860,7 @@ namespace PulpitLogistyka
                     }
                     // The unfilled rest is written back, so the next call (or ZamianaDostawForm)
                     // sees only what is still missing.
-                    brak.IloscBrakujaca = ii;
+                    brak.IloscBrakujaca = brakuje;
                 }
                 return pierwszy;
         }
@@ -1931,25 +1931,25 @@ namespace PulpitLogistyka
             string Seria = PulpitLogistyka.ZW.XS.struktura.currentCentrum.Seria;
 
             List<int> linkiZS = new List<int>();
-            ZW nr =null;
+            ZW pierwsze =null;
             string zamowienia = "";
             foreach (ZW z in kontrahenci.Values)
             {
                 zamowienia = zamowienia + "," + z.ZWPelny+"["+z.ZS+"]";
                 Seria = z.seria;
-                if (nr == null)
+                if (pierwsze == null)
                 {
-                    nr = z;
+                    pierwsze = z;
                 }
                 if (linkiZS.IndexOf(z.ZSGID) < 0)
                 {
                     linkiZS.Add(z.ZSGID);
                 }
             }
-            // nr is the first order enumerated. The group is never empty here, because FS only
+            // pierwsze is the first order enumerated. The group is never empty here, because FS only
             // creates groups together with an entry.
-            string kntsymbol = nr.Kontrahent;
-            string waluta = nr.waluta;
+            string kntsymbol = pierwsze.Kontrahent;
+            string waluta = pierwsze.waluta;
             XLDokumentNagInfo_20171 DOK = new XLDokumentNagInfo_20171();
             DOK.Wersja = XLSession.ApiWersja;
             DOK.Seria = Seria;
@@ -1966,16 +1966,16 @@ namespace PulpitLogistyka
             {
                 DOK.Typ = 2033;
                 zwiazane = 1824;
-                if ((nr.KntExpoKraj != 1) || (!waluta.Equals("PLN")))
+                if ((pierwsze.KntExpoKraj != 1) || (!waluta.Equals("PLN")))
                 {
                     DOK.Typ = 2037;
                     zwiazane = 1828;
                 }
-                if (nr.KntExpoKraj == 2)
+                if (pierwsze.KntExpoKraj == 2)
                 {
                     DOK.Seria = "WDT-" + Settings.Default.NazwaCentrali.Substring(0, 1);
                 }else
-                    if (nr.KntExpoKraj == 3)
+                    if (pierwsze.KntExpoKraj == 3)
                     {
                         DOK.Seria = "EXP-" + Settings.Default.NazwaCentrali.Substring(0, 1);
                     }
@@ -2286,10 +2286,10 @@ namespace PulpitLogistyka
         /// </summary>
         public void Zamknij()
         {
-            int valoue;
+            int zamGID;
             if (isZS)
             {
-                valoue = ZSGID;
+                zamGID = ZSGID;
             }
             else
             {
@@ -2297,9 +2297,9 @@ namespace PulpitLogistyka
                 // procedure runs.
                 ZamykanieZamowienForm.ZamknikDok(this, dsRozliczPalety.LINK_ZAMKNIECIE_TYP);
 
-                valoue = ZWGIDNumer;
+                zamGID = ZWGIDNumer;
             }
-            SqlCommand command = new SqlCommand("exec CDN.ZamknijZam " + valoue, XS.connList[getIdPolaczenia()]);
+            SqlCommand command = new SqlCommand("exec CDN.ZamknijZam " + zamGID, XS.connList[getIdPolaczenia()]);
             command.ExecuteScalar();
         }
 
@@ -2308,14 +2308,14 @@ namespace PulpitLogistyka
         /// </summary>
         public bool UstawRez(int typ)
         {
-            int sesja;
+            int zamGID;
             if (!isZS)
             {
-                sesja = ZWGIDNumer;
+                zamGID = ZWGIDNumer;
             }
             else
             {
-                sesja = ZSGID;
+                zamGID = ZSGID;
             }
 
             int ZwLp;
@@ -2329,7 +2329,7 @@ namespace PulpitLogistyka
                 {
                     ZwLp = zp.PozycjaZs;
                 }
-                rez = XLSession.UstawRezerwacje(sesja, ZwLp, typ) & rez;
+                rez = XLSession.UstawRezerwacje(zamGID, ZwLp, typ) & rez;
             }
             return rez;
         }
@@ -2339,14 +2339,14 @@ namespace PulpitLogistyka
         /// </summary>
         public bool ZamMagZrodlowy(string nowyMag)
         {
-            int amZWGID;
+            int zamGID;
             if (!isZS)
             {
-                amZWGID = ZWGIDNumer;
+                zamGID = ZWGIDNumer;
             }
             else
             {
-                amZWGID = ZSGID;
+                zamGID = ZSGID;
             }
 
             int ZwLp;
@@ -2363,7 +2363,7 @@ namespace PulpitLogistyka
                 }
                 // rez accumulates: after the first failure it stays false, but each line whose
                 // SQL call succeeds takes the new warehouse in the node.
-                bool zmieniony = ZamMagZrodlowy(amZWGID, ZwLp, nowyMag);
+                bool zmieniony = ZamMagZrodlowy(zamGID, ZwLp, nowyMag);
                 rez = zmieniony & rez;
                 if (zmieniony)
                 {
@@ -2673,30 +2673,30 @@ namespace PulpitLogistyka
         /// </summary>
         public int MMWGIDNumer()
         {
-            int MMD = 0;
+            int gid = 0;
             foreach (object nod in this.Nodes)
             {
-                MMD = ((ZWPozycja)nod).MMWGIDNumer;
-                if (MMD != 0)
+                gid = ((ZWPozycja)nod).MMWGIDNumer;
+                if (gid != 0)
                 {
                     break;
                 }
             }
-            return MMD;
+            return gid;
         }
 
         public int DOKGIDNumer()
         {
-            int MMD = 0;
+            int gid = 0;
             foreach (object nod in this.Nodes)
             {
-                MMD = ((ZWPozycja)nod).DOKGIDNumer;
-                if (MMD != 0)
+                gid = ((ZWPozycja)nod).DOKGIDNumer;
+                if (gid != 0)
                 {
                     break;
                 }
             }
-            return MMD;
+            return gid;
         }
 
         /// <summary>
@@ -2714,12 +2714,12 @@ namespace PulpitLogistyka
 
         public bool Filc()
         {
-            bool fol = true;
+            bool filc = true;
             foreach (ZWPozycja pos in this.Nodes)
             {
-                fol = fol && pos.filc;
+                filc = filc && pos.filc;
             }
-            return fol;
+            return filc;
         }
 
 
@@ -2785,17 +2785,17 @@ namespace PulpitLogistyka
             if (zwRow.PW_Mag_GIDNumer == 0)
                 return;
 
-            bool T = true;
+            bool centrala = true;
             if (zwRow.Filia_ID != Math.Abs(PulpitLogistyka.Properties.Settings.Default.NumerCentrali))
-            { T = false; }
+            { centrala = false; }
 
-            if (T &&(zwRow.ZS_MagNumer != zwRow.PW_Mag_GIDNumer) 
-                || (!T && (zwRow.ZW_MAG_Z_GIDNumer != zwRow.PW_Mag_GIDNumer)))
+            if (centrala &&(zwRow.ZS_MagNumer != zwRow.PW_Mag_GIDNumer) 
+                || (!centrala && (zwRow.ZW_MAG_Z_GIDNumer != zwRow.PW_Mag_GIDNumer)))
             {
                 if ((zwRow.Twr_Typ == "B") || (zwRow.Twr_Typ == "P"))
                 {
                     dsWymiary wymiary;
-                    if (T)
+                    if (centrala)
                      {
                          wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, XLSession.ZWTyp, zwRow.ZS_NumerDachu);
                      }
@@ -2810,7 +2810,7 @@ namespace PulpitLogistyka
                         {
                             foreach (dsWymiary.WymiaryRow w in wymiary.Wymiary)
                             {
-                                if (T)
+                                if (centrala)
                                 {
                                     ZW.ZamMagZrodlowy(zwRow.ZS_GIDNumer, w.GIDLp, zwRow.PW_Mag_GIDNumer);
                                 }
@@ -2824,7 +2824,7 @@ namespace PulpitLogistyka
                 }
                 else
                 {
-                    if (T)
+                    if (centrala)
                     {
                         ZW.ZamMagZrodlowy(zwRow.ZS_GIDNumer, zwRow.ZS_Lp, zwRow.PW_Mag_GIDNumer);
                     }
@@ -2877,12 +2877,12 @@ namespace PulpitLogistyka
 
             foreach (dsZWPanel.ZamowieniaRow zwRow in PulpitLogistyka.ZW.ListaZamowien.Zamowienia.Select("ZW_GIDNumer=" + ZWid + " and ZW_Lp=" + ZwLp))
             {
-                bool T = true;
+                bool centrala = true;
                 if (zwRow.Filia_ID != Math.Abs(PulpitLogistyka.Properties.Settings.Default.NumerCentrali))
-                {  T = false; }
+                { centrala = false; }
 
                 // A successful manual reservation ends the whole method, not just this row.
-                if (ZW.recznieRezerwujZasob(zwRow, T))
+                if (ZW.recznieRezerwujZasob(zwRow, centrala))
                 {
                     return;
                 }
@@ -2890,7 +2890,7 @@ namespace PulpitLogistyka
                 if ((zwRow.Twr_Typ == "B") || (zwRow.Twr_Typ =="P"))
                 {
                     dsWymiary wymiary;
-                    if (T)
+                    if (centrala)
                     {
                         wymiary = new dsWymiary(XS.conn, zwRow.ZS_GIDNumer, XLSession.ZWTyp, zwRow.ZS_NumerDachu);
                     }
@@ -2904,7 +2904,7 @@ namespace PulpitLogistyka
                         {
                             foreach (dsWymiary.WymiaryRow r in wymiary.Wymiary)
                             {
-                                if (T)
+                                if (centrala)
                                 {
                                     ZW.rezerwujZasoby(r.RezNumer, r.RezTyp, zwRow.PW_DST_GIDNumer, zwRow.PW_Mag_GIDNumer);
                                 }
@@ -2918,7 +2918,7 @@ namespace PulpitLogistyka
                 }
                 else
                 {
-                    if (T)
+                    if (centrala)
                     {
                         ZW.rezerwujZasoby(zwRow.ZS_RezGIDNumer, zwRow.ZS_RezGIDTyp, zwRow.PW_DST_GIDNumer, zwRow.PW_Mag_GIDNumer);        
                     }
@@ -2947,9 +2947,9 @@ namespace PulpitLogistyka
                 RezGIDA.Value = RezGid;
                 adapter.SelectCommand.Parameters.Add(RezGIDA);
 
-                SqlParameter RezTypA = new SqlParameter("@Lp", SqlDbType.Int);
-                RezTypA.Value = RezTyp;
-                adapter.SelectCommand.Parameters.Add(RezTypA);
+                SqlParameter LpA = new SqlParameter("@Lp", SqlDbType.Int);
+                LpA.Value = RezTyp;
+                adapter.SelectCommand.Parameters.Add(LpA);
 
                 dsDostawy dane = new dsDostawy();
                 try

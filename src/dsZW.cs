@@ -489,7 +489,7 @@ namespace PulpitLogistyka
             {
                 Hashtable tZ = dsKregi.KodTable(zwRow.TwrKod);
                 Hashtable tS = dsKregi.KodTable(surRow.SurKod);
-                string rais = string.Empty;
+                string opis = string.Empty;
                 // The setting is a tolerance level. Attributes are checked in the order zinc,
                 // grade, mill, colour, thickness, material and width, and level N tolerates
                 // differences in the first N of them. For example, level 2 accepts a different
@@ -497,7 +497,7 @@ namespace PulpitLogistyka
                 // level.
                 if (tZ["CYNK"].ToString() != tS["CYNK"].ToString())
                 {
-                    rais = "powłoką cynku ";
+                    opis = "powłoką cynku ";
                       if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 1)
                       {
                         rtrn = false;
@@ -505,7 +505,7 @@ namespace PulpitLogistyka
                 }
                 if (tZ["GATUNEK"].ToString() != tS["GATUNEK"].ToString())
                 {
-                    rais += " gatunkiem ";
+                    opis += " gatunkiem ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 2)
                       {
                         rtrn = false;
@@ -515,7 +515,7 @@ namespace PulpitLogistyka
 
                 if (tZ["HUTA"].ToString() != tS["HUTA"].ToString())
                 {
-                    rais +=" hutą ";
+                    opis +=" hutą ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 3)
                       {
                         rtrn = false;
@@ -523,7 +523,7 @@ namespace PulpitLogistyka
                 }
                 if (tZ["KOLOR"].ToString() != tS["KOLOR"].ToString())
                 {
-                    rais += " kolorem ";
+                    opis += " kolorem ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 4)
                       {
                         rtrn = false;
@@ -531,7 +531,7 @@ namespace PulpitLogistyka
                 }
                 if (tZ["GRUBOSC"].ToString() != tS["GRUBOSC"].ToString())
                 {
-                    rais += " grubością ";
+                    opis += " grubością ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 5)
                       {
                         rtrn = false;
@@ -540,7 +540,7 @@ namespace PulpitLogistyka
 
                 if (tZ["MATERIAL"].ToString() != tS["MATERIAL"].ToString())
                 {
-                    rais += " materiałem ";
+                    opis += " materiałem ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 6)
                       {
                         rtrn = false;
@@ -548,22 +548,22 @@ namespace PulpitLogistyka
                 }
                 if (tZ["SZEROKOSC"].ToString() != tS["SZEROKOSC"].ToString())
                 {
-                    rais += " szerokością ";
+                    opis += " szerokością ";
                      if (Properties.Settings.Default.Rozliczenie_StopienDozwolonejRozniceSurowcaIWyrobu < 7)
                       {
                         rtrn = false;
                       }
                 }
-                rais = rais.Trim();
-                if (rais.Length > 0)
+                opis = opis.Trim();
+                if (opis.Length > 0)
                 {
-                    rais = "Wskazany surowiec z wyrobiem różni się :" + rais;
+                    opis = "Wskazany surowiec z wyrobiem różni się :" + opis;
                 }
                 else
                  {
-                     rais = "Surowiec całkowicie zgodny z wyrobem";
+                     opis = "Surowiec całkowicie zgodny z wyrobem";
                  }
-                surRow.Info = rais;
+                surRow.Info = opis;
             }
 
             return rtrn;
