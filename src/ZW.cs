@@ -377,9 +377,8 @@ namespace PulpitLogistyka
         /// </summary>
         public void DodajDoPaczki(Paczka pc ,Wysylka wys)
         {
-            foreach (DataRow row in ListaZamowien.Zamowienia.Select("ZW_GIDNumer = " + this.ZWGIDNumer))
+            foreach (dsZWPanel.ZamowieniaRow r in ListaZamowien.Zamowienia.Select("ZW_GIDNumer = " + this.ZWGIDNumer))
             {
-                dsZWPanel.ZamowieniaRow r = (dsZWPanel.ZamowieniaRow)row;
                 r.PC_PcGIDNumer = pc.GIDNumer;
                 r.PC_PcStan = pc.PCstan;
                 r.PC_PcNumerPelny = pc.NumerPelny;
@@ -415,9 +414,8 @@ namespace PulpitLogistyka
         /// </summary>
         public void UsunZPaczki()
         {
-            foreach (DataRow row in ListaZamowien.Zamowienia.Select("ZW_GIDNumer = " + this.ZWGIDNumer))
+            foreach (dsZWPanel.ZamowieniaRow r in ListaZamowien.Zamowienia.Select("ZW_GIDNumer = " + this.ZWGIDNumer))
             {
-                dsZWPanel.ZamowieniaRow r = (dsZWPanel.ZamowieniaRow)row;
                 r.PC_PcGIDNumer = 0;
                 r.PC_PcStan = 0;
                 r.PC_PcNumerPelny = "";
@@ -488,8 +486,8 @@ namespace PulpitLogistyka
             }
             if (!wszystkieDaty)
             {
-                DateTime data = DateTime.Today.AddDays((double)-dniWstecz);
-                DateTime now = DateTime.Today.AddDays((double)dniwPrzod);
+                DateTime data = DateTime.Today.AddDays(-dniWstecz);
+                DateTime now = DateTime.Today.AddDays(dniwPrzod);
                 TytulListy = TytulListy + " za okres od " + data.ToShortDateString() + " do " + now.ToShortDateString();
             }
 
@@ -611,8 +609,8 @@ namespace PulpitLogistyka
             {
                 if ((dniwPrzod > 0) || (dniWstecz > 0))
                 {
-                    DateTime data = DateTime.Today.AddDays((double)-dniWstecz);
-                    DateTime now = DateTime.Today.AddDays((double)dniwPrzod);
+                    DateTime data = DateTime.Today.AddDays(-dniWstecz);
+                    DateTime now = DateTime.Today.AddDays(dniwPrzod);
                     // With aktualne off, no WHERE exists yet, so the date condition starts one.
                     // With aktualne on, it is appended with AND.
                     if (!aktualne)
@@ -699,13 +697,13 @@ namespace PulpitLogistyka
         /// </summary>
         public void dodajPozycje(ZWPozycja zp)
         {
-            this.Nodes.Add((TreeNode)zp);
+            this.Nodes.Add(zp);
             this.waga += zp.Waga;
         }
 
         public void usunPozycje(ZWPozycja zp)
         {
-            this.Nodes.Remove((TreeNode)zp);
+            this.Nodes.Remove(zp);
             this.waga -= zp.Waga;
         }
 
@@ -1674,8 +1672,7 @@ namespace PulpitLogistyka
             decimal brakuje = 0;
               XLDokumentSubElemInfo_20171 MMSE = null;
             
-                string query = string.Empty;
-                query = " select * from CDN.DostawyView where DstTwrGID = @TwrGID and DstMag = @MagGID ";
+                string query = " select * from CDN.DostawyView where DstTwrGID = @TwrGID and DstMag = @MagGID ";
                 // With zrealizowane set, only the order's own PW delivery or deliveries whose
                 // realization does not start with "Nie" are considered. Without it, any delivery
                 // of the product in that warehouse is eligible.
@@ -2477,9 +2474,9 @@ namespace PulpitLogistyka
 
         public void setIloscKopii(int value)
         {
-            foreach (object child in this.Nodes)
+            foreach (ZWPozycja zp in this.Nodes)
             {
-                ((ZWPozycja)child).IloscKopi = value;
+                zp.IloscKopi = value;
             }
         }
 
@@ -2674,9 +2671,9 @@ namespace PulpitLogistyka
         public int MMWGIDNumer()
         {
             int gid = 0;
-            foreach (object nod in this.Nodes)
+            foreach (ZWPozycja zp in this.Nodes)
             {
-                gid = ((ZWPozycja)nod).MMWGIDNumer;
+                gid = zp.MMWGIDNumer;
                 if (gid != 0)
                 {
                     break;
@@ -2688,9 +2685,9 @@ namespace PulpitLogistyka
         public int DOKGIDNumer()
         {
             int gid = 0;
-            foreach (object nod in this.Nodes)
+            foreach (ZWPozycja zp in this.Nodes)
             {
-                gid = ((ZWPozycja)nod).DOKGIDNumer;
+                gid = zp.DOKGIDNumer;
                 if (gid != 0)
                 {
                     break;

@@ -22,8 +22,7 @@ namespace PulpitLogistyka
         int pobierzZWNaProdukcje(PulpitLogistyka.dsZW.ZWRow row, int PrcGID, int PrcTyp)
         {
             XLSession.XS.polaczSQL();
-            SqlCommand sqlC = null;
-            sqlC = new SqlCommand("exec [CDN].[DodajZWProukcja] @ZamTyp, @ZamNumer, @ZamLp , @ZamDach, @ZamTwr , @ZamTwrTyp,@ZamIlosc , @ZamFolia, @ZamFilc ,@PrcProd, @PrcProdTyp, 0, @ZwR_MagKOD ,@ZwR_MagNumer", XLSession.XS.conn);
+            SqlCommand sqlC = new SqlCommand("exec [CDN].[DodajZWProukcja] @ZamTyp, @ZamNumer, @ZamLp , @ZamDach, @ZamTwr , @ZamTwrTyp,@ZamIlosc , @ZamFolia, @ZamFilc ,@PrcProd, @PrcProdTyp, 0, @ZwR_MagKOD ,@ZwR_MagNumer", XLSession.XS.conn);
 
             SqlParameter p0 = new SqlParameter("@ZamTyp", DbType.Int32);
             p0.Value = XLSession.ZWTyp;
@@ -584,9 +583,8 @@ namespace PulpitLogistyka
             }
             // SurDst <> excludes this row, so only the other coils of the same order count as
             // already assigned.
-            foreach (System.Data.DataRow dr in SurPary.Select("ZWId = " + sRow.ZWId + " and SurDst <> " + sRow.SurDst))
+            foreach (dsZW.SurParyRow spRow in SurPary.Select("ZWId = " + sRow.ZWId + " and SurDst <> " + sRow.SurDst))
             {
-                dsZW.SurParyRow spRow = (dsZW.SurParyRow)dr;
                 alreadySet += spRow.ZWIlosc;
             }
             // The row gets what remains of the order quantity. For example, an order of 100 with
