@@ -354,11 +354,11 @@ namespace PulpitLogistyka
                  {
                     if (!isZS)
                     {
-                     zp.wymiary = dsWymiary.getWymiary(this.ZWGIDNumer, zp.nrDachu, PulpitLogistyka.ZW.XS.connList[ZW.getIdPolaczenia2()]);
+                     zp.wymiary = dsWymiary.getWymiary(this.ZWGIDNumer, zp.nrDachu, XS.connList[ZW.getIdPolaczenia2()]);
                     }
                     else
                     {
-                        zp.wymiary = dsWymiary.getWymiary(this.ZSGID, zp.nrDachu, PulpitLogistyka.ZW.XS.connList[ZW.getIdPolaczenia2()]);
+                        zp.wymiary = dsWymiary.getWymiary(this.ZSGID, zp.nrDachu, XS.connList[ZW.getIdPolaczenia2()]);
                     }
                  }
 
@@ -667,12 +667,12 @@ namespace PulpitLogistyka
         public static void odswiezListeZamowien(int centrum, bool wewnetrzne, bool aktualne, bool dostepnosc, bool stanMag, bool wszystkieDaty, int dniWstecz, int dniwPrzod, bool obrobkiplaskie, bool pokazujZrealizowane,int rok, int miesiac)
         {
             XS.polaczSQL(getIdPolaczenia());
-            SqlDataAdapter adapter = new SqlDataAdapter(queryBuilder(centrum, wewnetrzne, aktualne, dostepnosc, stanMag, wszystkieDaty, dniWstecz, dniwPrzod, obrobkiplaskie,pokazujZrealizowane, rok, miesiac), PulpitLogistyka.ZW.XS.connList[getIdPolaczenia()]);
+            SqlDataAdapter adapter = new SqlDataAdapter(queryBuilder(centrum, wewnetrzne, aktualne, dostepnosc, stanMag, wszystkieDaty, dniWstecz, dniwPrzod, obrobkiplaskie,pokazujZrealizowane, rok, miesiac), XS.connList[getIdPolaczenia()]);
             // The timeout is 3000 seconds, because the per-row availability and stock functions
             // can make the query slow.
             adapter.SelectCommand.CommandTimeout = 3000;
             dsZWPanel tempListaZamowien = new dsZWPanel();
-            polanski_lib.XLSession.XS.kopiujQueryDoSchowka(adapter);
+            XLSession.XS.kopiujQueryDoSchowka(adapter);
             try
             {
                 adapter.Fill(tempListaZamowien.Zamowienia);
@@ -1007,7 +1007,7 @@ namespace PulpitLogistyka
                         // no settled quantity (0) skip the prompt.
                         if (zp.ZWR_IloscZam != decimal.Zero && zp.Ilosc != zp.ZWR_IloscZam)
                         {
-                            if (System.Windows.Forms.MessageBox.Show("Podczas rozliczenia zmieniono ilość zamówienia, czy kontunować?", "Zmiana ilości zamówienia", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                            if (MessageBox.Show("Podczas rozliczenia zmieniono ilość zamówienia, czy kontunować?", "Zmiana ilości zamówienia", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 IloscZam = zp.ZWR_IloscZam;
                             }
@@ -1324,7 +1324,7 @@ namespace PulpitLogistyka
                             // an empty table, which is why the type is checked before casting.
                             decimal braki = decimal.Zero;
                             Object braki2 = TB.Braki.Compute("sum(IloscBrakujaca)", "");
-                            if (braki2.GetType() == typeof(System.Decimal))
+                            if (braki2.GetType() == typeof(decimal))
                             {
                               braki = (decimal)braki2;
                             }
@@ -1344,7 +1344,7 @@ namespace PulpitLogistyka
                                 uzupelnijBraki(dokumentID, zp, zwgid, onlyone, ref MMWE, TB, false, false);
 
                                 braki2 = TB.Braki.Compute("sum(IloscBrakujaca)", "");
-                                if (braki2.GetType() == typeof(System.Decimal))
+                                if (braki2.GetType() == typeof(decimal))
                                 {
                                     braki = (decimal)braki2;
                                 }
@@ -1434,7 +1434,7 @@ namespace PulpitLogistyka
                                 // changed-quantity prompt.
                                 if (!zp.Typ.Equals("T")&&zp.ZWR_IloscZam != decimal.Zero && zp.ZWR_IloscZam != zp.Ilosc)
                                 {
-                                    if (System.Windows.Forms.MessageBox.Show("Podczas rozliczania została zmieniona ilość zamówienia. Czy kontynuować", "Zmieniono ilość", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                                    if (MessageBox.Show("Podczas rozliczania została zmieniona ilość zamówienia. Czy kontynuować", "Zmieniono ilość", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                     {
                                         doDodania = zp.ZWR_IloscZam;
                                     }
@@ -1872,7 +1872,7 @@ namespace PulpitLogistyka
                 // Only orders of the current branch are invoiced. Others are skipped silently.
                 // They are grouped by customer code plus currency, so one document never mixes
                 // currencies.
-                if (z.FiliaGID == PulpitLogistyka.ZW.XS.struktura.currentCentrum.GIDNumer)
+                if (z.FiliaGID == XS.struktura.currentCentrum.GIDNumer)
                 {
                     if (!SegreguejKontrahentow.ContainsKey(z.Kontrahent + z.waluta))
                     {
@@ -1925,7 +1925,7 @@ namespace PulpitLogistyka
         /// </summary>
         private static XLDokumentNagInfo_20171 tworzFS(bool paragon,  ref int licz,Hashtable kontrahenci,SprzedazRodzaj vat)
         {
-            string Seria = PulpitLogistyka.ZW.XS.struktura.currentCentrum.Seria;
+            string Seria = XS.struktura.currentCentrum.Seria;
 
             List<int> linkiZS = new List<int>();
             ZW pierwsze =null;
@@ -1996,9 +1996,9 @@ namespace PulpitLogistyka
             DOK.ZamFirma = XLSession.XS.getGIDFirma();
             
             DOK.Opis = zamowienia;
-            DOK.KarNumer = polanski_lib.XLSession.XS.struktura.currentCentrum.BankID;
+            DOK.KarNumer = XLSession.XS.struktura.currentCentrum.BankID;
 
-            if (PulpitLogistyka.ZW.XS.struktura.currentCentrum.Nazwa.ToUpper().StartsWith(PulpitLogistyka.Properties.Settings.Default.NazwaCentrali.ToUpper()))
+            if (XS.struktura.currentCentrum.Nazwa.ToUpper().StartsWith(Settings.Default.NazwaCentrali.ToUpper()))
             {
                 DOK.MagazynZ = "<WSZ>";
             }
@@ -2073,7 +2073,7 @@ namespace PulpitLogistyka
                 
                     licz = licz + 1;
 
-                    if (PulpitLogistyka.Properties.Settings.Default.FsOtiwerajPoZapisie)
+                    if (Settings.Default.FsOtiwerajPoZapisie)
                     {
                         XLSession.wybierzZkontrolki(DOK.GIDTyp, DOK.GIDNumer);
                     }
@@ -2085,7 +2085,7 @@ namespace PulpitLogistyka
                     else
                     {
                         if ((Settings.Default.Wydruk_WM_XL != "")
-                            && (MessageBox.Show("Czy drukować WM zbiorcze", "Czy drukować WM?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes))
+                            && (MessageBox.Show("Czy drukować WM zbiorcze", "Czy drukować WM?", MessageBoxButtons.YesNo) == DialogResult.Yes))
                         {
                             XLSession.XS.drukujXL(Settings.Default.Wydruk_WM_XL, "TrN_GIDTyp=" + DOK.GIDTyp + " AND TrN_GIDNumer= " + DOK.GIDNumer + " ", false);
                         }
@@ -2159,7 +2159,7 @@ namespace PulpitLogistyka
             foreach (ZW z in ZW.Values)
             {
                 Hashtable zam = null;
-                if (z.FiliaGID != PulpitLogistyka.ZW.XS.struktura.currentCentrum.GIDNumer)
+                if (z.FiliaGID != XS.struktura.currentCentrum.GIDNumer)
                 {
                     if (!MMSegrefuj.ContainsKey(z.MagD()))
                     {
@@ -2204,7 +2204,7 @@ namespace PulpitLogistyka
                     {
                         // Orders already linked to a transfer are skipped.
                         if (z.MMWGIDNumer() == 0)
-                        Dodaj(z, dokid, DOK, PulpitLogistyka.ZW.SprzedazRodzaj.wszytsko);
+                        Dodaj(z, dokid, DOK, SprzedazRodzaj.wszytsko);
                     }
                     XLZamkniecieDokumentuInfo_20171 zamkniecie = new XLZamkniecieDokumentuInfo_20171();
                     zamkniecie.Wersja = XLSession.ApiWersja;
@@ -2750,7 +2750,7 @@ namespace PulpitLogistyka
         {
 
 
-            PulpitLogistyka.ZW.odswiezListeZamowien(polanski_lib.XLSession.XS.struktura.currentCentrum.GIDNumer, PulpitLogistyka.Properties.Settings.Default._WidokZamWewnetrzne, true, PulpitLogistyka.Properties.Settings.Default._WidokZamLiczDostepnosc, PulpitLogistyka.Properties.Settings.Default._WidokZamLiczStan, PulpitLogistyka.Properties.Settings.Default._WidokZamWszystkie, PulpitLogistyka.Properties.Settings.Default._WidokWysDniWstecz, PulpitLogistyka.Properties.Settings.Default._WidokZamDniWprzod, false, PulpitLogistyka.Properties.Settings.Default._PokazujZamowieniaZrealizowane, DateTime.Now.Year, 0);
+            odswiezListeZamowien(XLSession.XS.struktura.currentCentrum.GIDNumer, Settings.Default._WidokZamWewnetrzne, true, Settings.Default._WidokZamLiczDostepnosc, Settings.Default._WidokZamLiczStan, Settings.Default._WidokZamWszystkie, Settings.Default._WidokWysDniWstecz, Settings.Default._WidokZamDniWprzod, false, Settings.Default._PokazujZamowieniaZrealizowane, DateTime.Now.Year, 0);
 
             foreach (int[] intArray in zw)
             {
@@ -2783,7 +2783,7 @@ namespace PulpitLogistyka
                 return;
 
             bool centrala = true;
-            if (zwRow.Filia_ID != Math.Abs(PulpitLogistyka.Properties.Settings.Default.NumerCentrali))
+            if (zwRow.Filia_ID != Math.Abs(Settings.Default.NumerCentrali))
             { centrala = false; }
 
             if (centrala &&(zwRow.ZS_MagNumer != zwRow.PW_Mag_GIDNumer) 
@@ -2843,7 +2843,7 @@ namespace PulpitLogistyka
             if (zwRow.PW_DST_GIDNumer == 0)
             {
 
-                dsDostawy.DostawyRow dostawa = WybierzDostaweForm.WybierzDostawe(Math.Max(zwRow.ZS_TwrNumer, zwRow.ZW_TwrNumer), PulpitLogistyka.Properties.Settings.Default.MagFIltr);
+                dsDostawy.DostawyRow dostawa = WybierzDostaweForm.WybierzDostawe(Math.Max(zwRow.ZS_TwrNumer, zwRow.ZW_TwrNumer), Settings.Default.MagFIltr);
                 if (dostawa != null)
                 {
                     if (asZs)
@@ -2857,11 +2857,11 @@ namespace PulpitLogistyka
 
                     if (asZs )
                     {
-                    ZW.rezerwujZasoby(zwRow.ZS_RezGIDNumer, zwRow.ZS_RezGIDTyp, dostawa.DstId, dostawa.MagId, PulpitLogistyka.Properties.Settings.Default.RezerwacjaRecznaIleDni,false);     
+                    ZW.rezerwujZasoby(zwRow.ZS_RezGIDNumer, zwRow.ZS_RezGIDTyp, dostawa.DstId, dostawa.MagId, Settings.Default.RezerwacjaRecznaIleDni,false);     
                     }
                     else
                     {
-                        ZW.rezerwujZasoby(zwRow.ZW_RezGIDNumer, zwRow.ZW_RezGIDTyp, dostawa.DstId, dostawa.MagId, PulpitLogistyka.Properties.Settings.Default.RezerwacjaRecznaIleDni, false);     
+                        ZW.rezerwujZasoby(zwRow.ZW_RezGIDNumer, zwRow.ZW_RezGIDTyp, dostawa.DstId, dostawa.MagId, Settings.Default.RezerwacjaRecznaIleDni, false);     
                     }
                     return true;
                 }
@@ -2872,10 +2872,10 @@ namespace PulpitLogistyka
         public static void rezerwujZasoby(int ZWid, int ZwLp)
         {
 
-            foreach (dsZWPanel.ZamowieniaRow zwRow in PulpitLogistyka.ZW.ListaZamowien.Zamowienia.Select("ZW_GIDNumer=" + ZWid + " and ZW_Lp=" + ZwLp))
+            foreach (dsZWPanel.ZamowieniaRow zwRow in ListaZamowien.Zamowienia.Select("ZW_GIDNumer=" + ZWid + " and ZW_Lp=" + ZwLp))
             {
                 bool centrala = true;
-                if (zwRow.Filia_ID != Math.Abs(PulpitLogistyka.Properties.Settings.Default.NumerCentrali))
+                if (zwRow.Filia_ID != Math.Abs(Settings.Default.NumerCentrali))
                 { centrala = false; }
 
                 // A successful manual reservation ends the whole method, not just this row.

@@ -19,7 +19,7 @@ namespace PulpitLogistyka
         /// returns the procedure's result. Zero means nothing was registered.
         /// </summary>
         public
-        int pobierzZWNaProdukcje(PulpitLogistyka.dsZW.ZWRow row, int PrcGID, int PrcTyp)
+        int pobierzZWNaProdukcje(ZWRow row, int PrcGID, int PrcTyp)
         {
             XLSession.XS.polaczSQL();
             SqlCommand sqlC = new SqlCommand("exec [CDN].[DodajZWProukcja] @ZamTyp, @ZamNumer, @ZamLp , @ZamDach, @ZamTwr , @ZamTwrTyp,@ZamIlosc , @ZamFolia, @ZamFilc ,@PrcProd, @PrcProdTyp, 0, @ZwR_MagKOD ,@ZwR_MagNumer", XLSession.XS.conn);
@@ -127,26 +127,26 @@ namespace PulpitLogistyka
 
                 // When the setting is on, shortages are left in place for a receipt document, so
                 // issue quantities are not cut down to the stock on hand.
-                if (!PulpitLogistyka.Properties.Settings.Default.Produkcja_DlaBrakowTworzPW)
+                if (!Properties.Settings.Default.Produkcja_DlaBrakowTworzPW)
                     dostosujIloscRWdlaBrakujacychSurowcow();
 
                 uzupelnijSurNieokreslonym();
 
                 pobierzFolie();
-                if (!PulpitLogistyka.Properties.Settings.Default.Produkcja_DlaBrakowTworzPW)
+                if (!Properties.Settings.Default.Produkcja_DlaBrakowTworzPW)
                     dostosujIloscBrakujacychElementów();
             }
             return rtrn;
         }
 
         public
-        int sprawdzIloscZWPary(PulpitLogistyka.dsZW.ZWParyRow row)
+        int sprawdzIloscZWPary(ZWParyRow row)
         {
             decimal ilsur = 0;
             row.SumIlSur = 0;
             row.SumRW = 0;
-            PulpitLogistyka.dsZW.SurParyRow[] rws = this.SurPary.Select("ZWId = " + row.ZWId) as PulpitLogistyka.dsZW.SurParyRow[];
-            foreach (PulpitLogistyka.dsZW.SurParyRow rw in rws)
+            SurParyRow[] rws = this.SurPary.Select("ZWId = " + row.ZWId) as SurParyRow[];
+            foreach (SurParyRow rw in rws)
             {
                 ilsur = ilsur + rw.ZWIlosc;
                 row.SumIlSur += rw.SurIlosc;
@@ -174,7 +174,7 @@ namespace PulpitLogistyka
         }
 
         public
-        void zmieńIloscZW(PulpitLogistyka.dsZW.ZWParyRow row, decimal ilosc)
+        void zmieńIloscZW(ZWParyRow row, decimal ilosc)
         {
   
             row.ZWIlosc = ilosc;
@@ -185,7 +185,7 @@ namespace PulpitLogistyka
             this.UsunPaczki(row.ZWId);
             if (Paczki.Select("DokId =" + row.ZWId).Length == 0)
             {
-                PulpitLogistyka.dsZW.PaczkiRow pRow = Paczki.NewPaczkiRow();
+                PaczkiRow pRow = Paczki.NewPaczkiRow();
                 pRow.Ilość = ilosc;
                 // Customers whose code starts with this prefix get a different package number
                 // format from everyone else.
@@ -206,7 +206,7 @@ namespace PulpitLogistyka
             // If any row differs, magZ holds the marker and the method returns false. With no
             // rows, magZ stays empty and the method returns true.
             magZ = string.Empty;
-            foreach (PulpitLogistyka.dsZW.ZWParyRow row in ZWPary)
+            foreach (ZWParyRow row in ZWPary)
             {
                 if (string.IsNullOrEmpty(magZ))
                     magZ = row.MagKOD;
@@ -226,7 +226,7 @@ namespace PulpitLogistyka
             {
                 // Only rows still in another warehouse are changed. The code is put straight into
                 // the filter text, so it must not contain a quote.
-                foreach (PulpitLogistyka.dsZW.ZWParyRow row in ZWPary.Select("MagKOD <> '" + newMag + "'"))
+                foreach (ZWParyRow row in ZWPary.Select("MagKOD <> '" + newMag + "'"))
                 {
                     dsZW.ZmienMagazynZdrZWParyRow(newMag, row);
                 }
@@ -306,7 +306,7 @@ namespace PulpitLogistyka
                 // does not duplicate its package.
                 if (Paczki.Select("DokId =" + zwpRow.ZWId).Length == 0)
                 {
-                    PulpitLogistyka.dsZW.PaczkiRow pRow = Paczki.NewPaczkiRow();
+                    PaczkiRow pRow = Paczki.NewPaczkiRow();
                     pRow.Ilość = zwpRow.ZWIlosc;
                     pRow.NrPaczki = zwpRow.ZWNumerPelny + "_" + zwpRow.KntKod;
                     pRow.DokId = zwpRow.ZWId;
@@ -336,17 +336,17 @@ namespace PulpitLogistyka
                     // The table is cleared before it is filled, so row 0 always belongs to this
                     // product.
                     DodatkowySurowiec.Clear();
-                    SqlDataAdapter da = new SqlDataAdapter(PulpitLogistyka.Properties.Settings.Default.Query_Rozliczanie_DodSurTwr + " where Twr_GIDNumer=" + para.TwrNumer, XLSession.XS.conn);
+                    SqlDataAdapter da = new SqlDataAdapter(Properties.Settings.Default.Query_Rozliczanie_DodSurTwr + " where Twr_GIDNumer=" + para.TwrNumer, XLSession.XS.conn);
                     da.Fill(DodatkowySurowiec);
                     if (DodatkowySurowiec.Count > 0)
                     {
-                        PulpitLogistyka.dsZW.DodatkowySurowiecRow dsurRow = DodatkowySurowiec[0];
+                        DodatkowySurowiecRow dsurRow = DodatkowySurowiec[0];
                         // The extra raw material is its per-metre factor times the order's metres.
                         // For example, a factor of 0.5 and 120 mb give 60.
                         decimal ilosur = dsurRow.Sur2_PrzelicznikMb * para.ZWMb;
-                        dodajElement(PulpitLogistyka.dsZW.TypElementu.Surowiec, 0, dsurRow.Sur2_Kod, "", ilosur, para.ZWId);
+                        dodajElement(TypElementu.Surowiec, 0, dsurRow.Sur2_Kod, "", ilosur, para.ZWId);
                         ilosur = dsurRow.Sur3_PrzelicznikMb * para.ZWMb;
-                        dodajElement(PulpitLogistyka.dsZW.TypElementu.Surowiec, 0, dsurRow.Sur3_Kod, "", ilosur, para.ZWId);
+                        dodajElement(TypElementu.Surowiec, 0, dsurRow.Sur3_Kod, "", ilosur, para.ZWId);
                         podsumujElementy(true);
                     }
                 }
@@ -363,7 +363,7 @@ namespace PulpitLogistyka
             {
                 if (zRow.ZWFolia)
                 {
-                    PulpitLogistyka.dsZW.KolrBlacha kb = sprawdzKolor(zRow.TwrKod);
+                    KolrBlacha kb = sprawdzKolor(zRow.TwrKod);
                     if (kb == KolrBlacha.Ral)
                     {
                         zRow.FoliaRalMB = zRow.ZWMb;
@@ -404,7 +404,7 @@ namespace PulpitLogistyka
         }
 
         public
-        SurParyRow DodajSUR(PulpitLogistyka.dsZW.SurowceRow sRow, PulpitLogistyka.dsZW.ZWParyRow zrow)
+        SurParyRow DodajSUR(SurowceRow sRow, ZWParyRow zrow)
         {
 
             dsZW.SurParyRow par = null;
@@ -421,7 +421,7 @@ namespace PulpitLogistyka
                 {
                 
 
-                    PulpitLogistyka.dsZW.SurParyRow surPRow = SurPary.NewSurParyRow();
+                    SurParyRow surPRow = SurPary.NewSurParyRow();
                     surPRow.SurGID = sRow.SurGID;
                     surPRow.SurDst = sRow.SurDst;
                     surPRow.SurCecha = sRow.SurCecha;
@@ -596,7 +596,7 @@ namespace PulpitLogistyka
         }
 
         public
-        void ZmienSurParyIloscZW(PulpitLogistyka.dsZW.SurParyRow sRow, decimal nowaIlosc)
+        void ZmienSurParyIloscZW(SurParyRow sRow, decimal nowaIlosc)
         {
 
 
@@ -636,7 +636,7 @@ namespace PulpitLogistyka
         }
 
         public
-        void ZmienSurParyIloscSur(PulpitLogistyka.dsZW.SurParyRow sRow, decimal nowaIlosc)
+        void ZmienSurParyIloscSur(SurParyRow sRow, decimal nowaIlosc)
         {
 
             if (!czyKragNieokreslony(sRow))
@@ -666,7 +666,7 @@ namespace PulpitLogistyka
         }
 
         public
-        void ZmienSurParyIloscRW(PulpitLogistyka.dsZW.SurParyRow sRow, decimal nowaIlosc)
+        void ZmienSurParyIloscRW(SurParyRow sRow, decimal nowaIlosc)
         {
                 sRow.RWIlosc = nowaIlosc;
            
