@@ -626,11 +626,11 @@ namespace PulpitLogistyka
                         // DATEDIFF in both directions keeps realization dates within [today -
                         // dniWstecz, today + dniwPrzod]. Example: 7 back and 2 ahead keeps dates
                         // from a week ago to two days ahead.
-                        select = string.Concat(new object[] { select, "DATEDIFF(DAY, CURRENT_TIMESTAMP,ZW_Realizacja ) <= ", dniwPrzod, " AND DATEDIFF(DAY,ZW_Realizacja,CURRENT_TIMESTAMP ) <= ", dniWstecz });
+                        select += "DATEDIFF(DAY, CURRENT_TIMESTAMP,ZW_Realizacja ) <= " + dniwPrzod + " AND DATEDIFF(DAY,ZW_Realizacja,CURRENT_TIMESTAMP ) <= " + dniWstecz;
                     }
                     else
                     {
-                        select = string.Concat(new object[] { select, "DATEDIFF(DAY, CURRENT_TIMESTAMP,ZS_Realizacja ) <= ", dniwPrzod, " AND DATEDIFF(DAY,ZS_Realizacja,CURRENT_TIMESTAMP ) <= ", dniWstecz });
+                        select += "DATEDIFF(DAY, CURRENT_TIMESTAMP,ZS_Realizacja ) <= " + dniwPrzod + " AND DATEDIFF(DAY,ZS_Realizacja,CURRENT_TIMESTAMP ) <= " + dniWstecz;
                     }
                 }
             }
@@ -1866,7 +1866,7 @@ namespace PulpitLogistyka
         {
             SprawdzZamForm.sprawdzPobrane(ZS, true, true, true);
             int licz = 0;
-            Hashtable SegreguejKontrahentow = new Hashtable();
+            Hashtable SegregujKontrahentow = new Hashtable();
             foreach (ZW z in ZS.Values)
             {
                 // Only orders of the current branch are invoiced. Others are skipped silently.
@@ -1874,14 +1874,14 @@ namespace PulpitLogistyka
                 // currencies.
                 if (z.FiliaGID == XS.struktura.currentCentrum.GIDNumer)
                 {
-                    if (!SegreguejKontrahentow.ContainsKey(z.Kontrahent + z.waluta))
+                    if (!SegregujKontrahentow.ContainsKey(z.Kontrahent + z.waluta))
                     {
-                        SegreguejKontrahentow.Add(z.Kontrahent + z.waluta, new Hashtable());
+                        SegregujKontrahentow.Add(z.Kontrahent + z.waluta, new Hashtable());
                     }
-                    ((Hashtable)SegreguejKontrahentow[z.Kontrahent + z.waluta]).Add(z.Name, z);
+                    ((Hashtable)SegregujKontrahentow[z.Kontrahent + z.waluta]).Add(z.Name, z);
                 }
             }
-            foreach (string Kontrahent in SegreguejKontrahentow.Keys)
+            foreach (string Kontrahent in SegregujKontrahentow.Keys)
             {
                 int ilePozycji = 0;
                 int ileZlomu = 0;
@@ -1889,7 +1889,7 @@ namespace PulpitLogistyka
                 // invoices. Otherwise ileZlomu stays 0 and a single "all" document is made.
                 if (Settings.Default.Fakturowanie_OsobneDokumentyNaOdwrotneObciazenie)
                 {
-                    foreach (ZW z in ((Hashtable)SegreguejKontrahentow[Kontrahent]).Values)
+                    foreach (ZW z in ((Hashtable)SegregujKontrahentow[Kontrahent]).Values)
                     {
                         ilePozycji += z.Nodes.Count;
                         if (!paragon)
@@ -1900,17 +1900,17 @@ namespace PulpitLogistyka
                 }
                 if (ileZlomu > 0)
                 {
-                    tworzFS(paragon, ref licz, (Hashtable)SegreguejKontrahentow[Kontrahent], SprzedazRodzaj.TylkoOdwroconyVat);
+                    tworzFS(paragon, ref licz, (Hashtable)SegregujKontrahentow[Kontrahent], SprzedazRodzaj.TylkoOdwroconyVat);
                 }
                 // The VAT-only document is needed only when the group also has non-scrap lines.
                 // This counts nodes of all orders against ileZlom.
                 if ((ileZlomu < ilePozycji) && (ileZlomu != 0))
                 {
-                    tworzFS(paragon, ref licz, (Hashtable)SegreguejKontrahentow[Kontrahent], SprzedazRodzaj.TylkoVat);
+                    tworzFS(paragon, ref licz, (Hashtable)SegregujKontrahentow[Kontrahent], SprzedazRodzaj.TylkoVat);
                 }
                 if (ileZlomu == 0 )
                 {
-                    tworzFS(paragon, ref licz, (Hashtable)SegreguejKontrahentow[Kontrahent],SprzedazRodzaj.wszytsko);
+                    tworzFS(paragon, ref licz, (Hashtable)SegregujKontrahentow[Kontrahent],SprzedazRodzaj.wszytsko);
                 }
             }
             if (licz > 0)
@@ -2155,17 +2155,17 @@ namespace PulpitLogistyka
         {
             SprawdzZamForm.sprawdzPobrane(ZW, true, true, true);
             int licz = 0;
-            Hashtable MMSegrefuj = new Hashtable();
+            Hashtable MMSegreguj = new Hashtable();
             foreach (ZW z in ZW.Values)
             {
                 Hashtable zam = null;
                 if (z.FiliaGID != XS.struktura.currentCentrum.GIDNumer)
                 {
-                    if (!MMSegrefuj.ContainsKey(z.MagD()))
+                    if (!MMSegreguj.ContainsKey(z.MagD()))
                     {
-                        MMSegrefuj.Add(z.MagD(), new Hashtable());
+                        MMSegreguj.Add(z.MagD(), new Hashtable());
                     }
-                    zam = (Hashtable)MMSegrefuj[z.MagD()];
+                    zam = (Hashtable)MMSegreguj[z.MagD()];
                     if (!zam.ContainsKey(z.MagZ()))
                     {
                         zam.Add(z.MagZ(), new Hashtable());
@@ -2174,12 +2174,12 @@ namespace PulpitLogistyka
                 }
             }
 
-            foreach (string Magazyn in MMSegrefuj.Keys)
+            foreach (string Magazyn in MMSegreguj.Keys)
             {
-                foreach (string magz in ((Hashtable)MMSegrefuj[Magazyn]).Keys )
+                foreach (string magz in ((Hashtable)MMSegreguj[Magazyn]).Keys )
                 {
                     string zamowienia = "";
-                    foreach (ZW z in ((Hashtable)((Hashtable)MMSegrefuj[Magazyn])[magz]).Values)
+                    foreach (ZW z in ((Hashtable)((Hashtable)MMSegreguj[Magazyn])[magz]).Values)
                     {
                         zamowienia = zamowienia + "," + z.ZWPelny + "[" + z.ZS + "]";
                     }
@@ -2200,7 +2200,7 @@ namespace PulpitLogistyka
                         result = 0;
                         continue;
                     }
-                    foreach (ZW z in ((Hashtable)((Hashtable)MMSegrefuj[Magazyn])[magz]).Values)
+                    foreach (ZW z in ((Hashtable)((Hashtable)MMSegreguj[Magazyn])[magz]).Values)
                     {
                         // Orders already linked to a transfer are skipped.
                         if (z.MMWGIDNumer() == 0)
