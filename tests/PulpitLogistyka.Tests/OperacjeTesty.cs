@@ -10,7 +10,7 @@ namespace PulpitLogistyka.Tests
 {
     /// <summary>
     /// Pozostałe operacje na zaznaczonych zamówieniach (menu drzewa głównego okna), publiczne wywołania ZW bez
-    /// własnego ekranu i dwie naprawione pomyłki.
+    /// własnego ekranu, czyRozliczone i flagi rezerwacji pozycji.
     /// </summary>
     public class OperacjeTesty
     {
@@ -230,7 +230,7 @@ namespace PulpitLogistyka.Tests
         }
 
         [Fact]
-        public void Pomylki_czyRozliczone_FlagiRezerwacjiPozycji()
+        public void CzyRozliczone_FlagiRezerwacjiPozycji()
         {
             Srodowisko.Skalar("update CDN.Rezerwacje set Rez_DstNumer = 514 where Rez_GIDNumer = 606");
             using (PulpitForm okno = StartTesty.Okno())
